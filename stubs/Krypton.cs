@@ -1,0 +1,464 @@
+// Stand-in for the ComponentFactory Krypton Toolkit, which can't be had here: thin subclasses of the
+// Windows Forms controls with only the members SOLNOTOR calls. The palette members keep their values
+// and draw nothing of their own.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    /// <summary>
+    /// The borders of a control that are drawn.
+    /// </summary>
+    [Flags]
+    public enum PaletteDrawBorders
+    {
+        /// <summary>No border.</summary>
+        None = 0,
+
+        /// <summary>The top border.</summary>
+        Top = 1,
+
+        /// <summary>The bottom border.</summary>
+        Bottom = 2,
+
+        /// <summary>The left border.</summary>
+        Left = 4,
+
+        /// <summary>The right border.</summary>
+        Right = 8,
+
+        /// <summary>All four borders.</summary>
+        All = 15
+    }
+
+    /// <summary>
+    /// The look of a button spec.
+    /// </summary>
+    public enum PaletteButtonStyle
+    {
+        /// <summary>The navigator stack look.</summary>
+        NavigatorStack
+    }
+
+    /// <summary>
+    /// The border values of a palette state.
+    /// </summary>
+    public sealed class PaletteBorder
+    {
+        /// <summary>Gets or sets the border colour.</summary>
+        public Color Color1 { get; set; }
+
+        /// <summary>Gets or sets the borders that are drawn.</summary>
+        public PaletteDrawBorders DrawBorders { get; set; }
+    }
+
+    /// <summary>
+    /// The background values of a palette state.
+    /// </summary>
+    public sealed class PaletteBack
+    {
+        /// <summary>Gets or sets the background colour.</summary>
+        public Color Color1 { get; set; }
+    }
+
+    /// <summary>
+    /// The palette values of a control in one state.
+    /// </summary>
+    public sealed class PaletteState
+    {
+        private PaletteState comboBox;
+
+        /// <summary>Gets the border values.</summary>
+        public PaletteBorder Border { get; } = new PaletteBorder();
+
+        /// <summary>Gets the background values.</summary>
+        public PaletteBack Back { get; } = new PaletteBack();
+
+        /// <summary>Gets the values of the combo box part.</summary>
+        public PaletteState ComboBox
+        {
+            get
+            {
+                return this.comboBox ?? (this.comboBox = new PaletteState());
+            }
+        }
+    }
+
+    /// <summary>
+    /// The texts of a control: its text, extra text and heading, shown as the control's text.
+    /// </summary>
+    public sealed class KryptonValues
+    {
+        private readonly Control owner;
+        private string text = string.Empty;
+        private string extraText = string.Empty;
+
+        /// <summary>
+        /// Initializes a new instance of the KryptonValues class.
+        /// </summary>
+        /// <param name="owner">The control that shows the texts.</param>
+        public KryptonValues(Control owner)
+        {
+            this.owner = owner;
+        }
+
+        /// <summary>Gets or sets the main text.</summary>
+        public string Text
+        {
+            get
+            {
+                return this.text;
+            }
+
+            set
+            {
+                this.text = value ?? string.Empty;
+                this.Show();
+            }
+        }
+
+        /// <summary>Gets or sets the text shown after the main text.</summary>
+        public string ExtraText
+        {
+            get
+            {
+                return this.extraText;
+            }
+
+            set
+            {
+                this.extraText = value ?? string.Empty;
+                this.Show();
+            }
+        }
+
+        /// <summary>Gets or sets the heading, the main text of a group box.</summary>
+        public string Heading
+        {
+            get
+            {
+                return this.Text;
+            }
+
+            set
+            {
+                this.Text = value;
+            }
+        }
+
+        /// <summary>
+        /// Shows the texts on the owner control.
+        /// </summary>
+        private void Show()
+        {
+            this.owner.Text = this.extraText.Length == 0 ? this.text : this.text + " " + this.extraText;
+        }
+    }
+
+    /// <summary>
+    /// A window of the toolkit.
+    /// </summary>
+    public class KryptonForm : Form
+    {
+        /// <summary>Gets or sets the extra text of the caption.</summary>
+        public string TextExtra { get; set; }
+    }
+
+    /// <summary>
+    /// The component that sets the palette of a window.
+    /// </summary>
+    public sealed class KryptonManager : Component
+    {
+        /// <summary>
+        /// Initializes a new instance of the KryptonManager class.
+        /// </summary>
+        public KryptonManager()
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the KryptonManager class in a container.
+        /// </summary>
+        /// <param name="container">The container of the window's components.</param>
+        public KryptonManager(IContainer container)
+        {
+            container.Add(this);
+        }
+    }
+
+    /// <summary>
+    /// A label.
+    /// </summary>
+    public class KryptonLabel : Label
+    {
+        /// <summary>
+        /// Initializes a new instance of the KryptonLabel class.
+        /// </summary>
+        public KryptonLabel()
+        {
+            this.AutoSize = true;
+            this.Values = new KryptonValues(this);
+        }
+
+        /// <summary>Gets the texts of the label.</summary>
+        public KryptonValues Values { get; }
+    }
+
+    /// <summary>
+    /// A link label whose LinkClicked event is a plain event.
+    /// </summary>
+    public class KryptonLinkLabel : LinkLabel
+    {
+        /// <summary>
+        /// Initializes a new instance of the KryptonLinkLabel class.
+        /// </summary>
+        public KryptonLinkLabel()
+        {
+            this.AutoSize = true;
+            this.Values = new KryptonValues(this);
+        }
+
+        /// <summary>Occurs when the link is clicked.</summary>
+        public new event EventHandler LinkClicked;
+
+        /// <summary>Gets the texts of the link.</summary>
+        public KryptonValues Values { get; }
+
+        /// <summary>
+        /// Raises the plain LinkClicked event.
+        /// </summary>
+        /// <param name="e">Link arguments.</param>
+        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+        {
+            base.OnLinkClicked(e);
+            this.LinkClicked?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A button shown inside a text box.
+    /// </summary>
+    public sealed class ButtonSpecAny : Component
+    {
+        /// <summary>
+        /// Initializes a new instance of the ButtonSpecAny class.
+        /// </summary>
+        public ButtonSpecAny()
+        {
+            this.Button = new Button { Dock = DockStyle.Right, Width = 22, Cursor = Cursors.Default };
+            this.Button.Click += (sender, e) => this.Click?.Invoke(this, e);
+        }
+
+        /// <summary>Occurs when the button is clicked.</summary>
+        public event EventHandler Click;
+
+        /// <summary>Gets or sets the look of the button.</summary>
+        public PaletteButtonStyle Style { get; set; }
+
+        /// <summary>Gets or sets the unique name of the button.</summary>
+        public string UniqueName { get; set; }
+
+        /// <summary>Gets or sets the text of the button.</summary>
+        public string Text
+        {
+            get
+            {
+                return this.Button.Text;
+            }
+
+            set
+            {
+                this.Button.Text = value;
+            }
+        }
+
+        /// <summary>Gets the control that shows the button.</summary>
+        internal Button Button { get; }
+    }
+
+    /// <summary>
+    /// The buttons of a text box.
+    /// </summary>
+    public sealed class ButtonSpecCollection
+    {
+        private readonly Control owner;
+
+        /// <summary>
+        /// Initializes a new instance of the ButtonSpecCollection class.
+        /// </summary>
+        /// <param name="owner">The text box that shows the buttons.</param>
+        internal ButtonSpecCollection(Control owner)
+        {
+            this.owner = owner;
+        }
+
+        /// <summary>
+        /// Adds buttons to the text box.
+        /// </summary>
+        /// <param name="specs">The buttons.</param>
+        public void AddRange(ButtonSpecAny[] specs)
+        {
+            foreach (ButtonSpecAny spec in specs)
+            {
+                this.owner.Controls.Add(spec.Button);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A text box.
+    /// </summary>
+    public class KryptonTextBox : TextBox
+    {
+        /// <summary>
+        /// Initializes a new instance of the KryptonTextBox class.
+        /// </summary>
+        public KryptonTextBox()
+        {
+            this.ButtonSpecs = new ButtonSpecCollection(this);
+        }
+
+        /// <summary>Gets or sets a value indicating whether the box always looks active.</summary>
+        public bool AlwaysActive { get; set; }
+
+        /// <summary>Gets the palette values of the active state.</summary>
+        public PaletteState StateActive { get; } = new PaletteState();
+
+        /// <summary>Gets the palette values of the disabled state.</summary>
+        public PaletteState StateDisabled { get; } = new PaletteState();
+
+        /// <summary>Gets the buttons shown inside the box.</summary>
+        public ButtonSpecCollection ButtonSpecs { get; }
+    }
+
+    /// <summary>
+    /// A rich text box.
+    /// </summary>
+    public class KryptonRichTextBox : RichTextBox
+    {
+        /// <summary>Gets or sets a value indicating whether the box always looks active.</summary>
+        public bool AlwaysActive { get; set; }
+
+        /// <summary>Gets the palette values of the active state.</summary>
+        public PaletteState StateActive { get; } = new PaletteState();
+    }
+
+    /// <summary>
+    /// A button.
+    /// </summary>
+    public class KryptonButton : Button
+    {
+        /// <summary>
+        /// Initializes a new instance of the KryptonButton class.
+        /// </summary>
+        public KryptonButton()
+        {
+            this.Values = new KryptonValues(this);
+        }
+
+        /// <summary>Gets the texts of the button.</summary>
+        public KryptonValues Values { get; }
+    }
+
+    /// <summary>
+    /// A combo box.
+    /// </summary>
+    public class KryptonComboBox : ComboBox, ISupportInitialize
+    {
+        /// <summary>Gets the palette values of the disabled state.</summary>
+        public PaletteState StateDisabled { get; } = new PaletteState();
+
+        /// <summary>Begins the initialization by the designer code.</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Ends the initialization by the designer code.</summary>
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A date and time picker.
+    /// </summary>
+    public class KryptonDateTimePicker : DateTimePicker
+    {
+        /// <summary>Gets the palette values of the disabled state.</summary>
+        public PaletteState StateDisabled { get; } = new PaletteState();
+    }
+
+    /// <summary>
+    /// A group box whose controls stand in its panel.
+    /// </summary>
+    public class KryptonGroupBox : GroupBox, ISupportInitialize
+    {
+        /// <summary>
+        /// Initializes a new instance of the KryptonGroupBox class.
+        /// </summary>
+        public KryptonGroupBox()
+        {
+            this.Values = new KryptonValues(this);
+            this.Panel = new Panel { Dock = DockStyle.Fill };
+            this.Controls.Add(this.Panel);
+        }
+
+        /// <summary>Gets the texts of the group box.</summary>
+        public KryptonValues Values { get; }
+
+        /// <summary>Gets the panel that holds the controls of the group box.</summary>
+        public Panel Panel { get; }
+
+        /// <summary>Begins the initialization by the designer code.</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Ends the initialization by the designer code.</summary>
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A data grid view.
+    /// </summary>
+    public class KryptonDataGridView : DataGridView
+    {
+    }
+
+    /// <summary>
+    /// A text column of a data grid view.
+    /// </summary>
+    public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
+    {
+    }
+
+    /// <summary>
+    /// A button column of a data grid view.
+    /// </summary>
+    public class KryptonDataGridViewButtonColumn : DataGridViewButtonColumn
+    {
+    }
+
+    /// <summary>
+    /// The message box of the toolkit.
+    /// </summary>
+    public static class KryptonMessageBox
+    {
+        /// <summary>
+        /// Shows a message and returns the answer.
+        /// </summary>
+        /// <param name="text">The message.</param>
+        /// <param name="caption">The caption.</param>
+        /// <param name="buttons">The buttons offered.</param>
+        /// <param name="icon">The icon shown.</param>
+        /// <returns>The button that was pressed.</returns>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+    }
+}
