@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using ComponentFactory.Krypton.Toolkit;
+using SOLNOTOR;
 
 public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     private System.ComponentModel.IContainer components;
@@ -668,7 +669,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
       // 
       // dataGridViewTextBoxColumn6
       // 
-      this.dataGridViewTextBoxColumn6.DataPropertyName = "ProductTitle";
+      this.dataGridViewTextBoxColumn6.DataPropertyName = "Name";
       this.dataGridViewTextBoxColumn6.HeaderText = "ProductTitle";
       this.dataGridViewTextBoxColumn6.MinimumWidth = 100;
       this.dataGridViewTextBoxColumn6.Name = "Name";
@@ -1155,7 +1156,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     #endregion
 
     private void MainForm_Load(object sender, EventArgs e) {
-        salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+        salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
         customersTableAdapter.FillAll(customersDS1.GetCustomersTable());
         productsTableAdapter.Fill(productsDS1.GetProductsTable());
         salesByDateTableAdapter.Fill(salesByDateDS1.GetSalesByDateTable());
@@ -1163,7 +1164,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
 
     private void xtraTabControl1_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e) {
         if (xtraTabControl1.SelectedTabPage == xtraTabPage1) {
-            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
             salesByDateTableAdapter.Fill(salesByDateDS1.GetSalesByDateTable());
             chart1.Refresh();
         }
@@ -1174,7 +1175,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
             customersTableAdapter.FillAll(customersDS1.GetCustomersTable());
         }
         else if (xtraTabControl1.SelectedTabPage == xtraTabPage4) {
-            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
         }
     }
 
@@ -1347,12 +1348,12 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         OrderEditorForm form = new OrderEditorForm();
 
         if (form.ShowDialog(this) == DialogResult.OK) {
-            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
         }
     }
 
     private void klViewGroup_LinkClicked(object sender, EventArgs e) {
-        salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+        salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
     }
 
     private void klSaleView_LinkClicked(object sender, EventArgs e) {
@@ -1375,18 +1376,21 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
             SalesSummary s = new SalesSummary(SaleId);
             s.SaleDate = DateTime.Parse(dr["SaleDate"].ToString());
             s.CustomerId = int.Parse(dr["CustomerID"].ToString());
-            s.ProductTitle = dr["SalePrice"].ToString();
-            if (!string.IsNullOrEmpty(dr["Address"].ToString())) {
-                s.DeliveryDate = DateTime.Parse(dr["Address"].ToString());
+            s.ProductTitle = dr["ProductTitle"].ToString();
+            if (!string.IsNullOrEmpty(dr["DeliveryDate"].ToString())) {
+                s.DeliveryDate = DateTime.Parse(dr["DeliveryDate"].ToString());
             }
-            s.OrderDate = DateTime.Parse(dr["CustomerName"].ToString());
+            s.OrderDate = DateTime.Parse(dr["OrderDate"].ToString());
             s.ProductPrice = double.Parse(dr["Price"].ToString());
             s.Qty = int.Parse(dr["Qty"].ToString());
+            s.GanChietKhau(int.Parse(dr["Discount"].ToString()));
+            s.GanPhanTramCK(double.Parse(dr["DiscountPercent"].ToString()));
+            s.XacDinhThaoTac(dr["Status"].ToString());
 
             OrderEditorForm form = new OrderEditorForm(s);
 
             if (form.ShowDialog(this) == DialogResult.OK) {
-                salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+                salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
             }
         }
     }
@@ -1396,12 +1400,12 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     }
 
     private void klViewAll_LinkClicked(object sender, EventArgs e) {
-        salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+        salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
     }
 
     private void kryptonTextBox4_TextChanged(object sender, EventArgs e) {
         if (string.IsNullOrEmpty(kryptonTextBox4.Text.Trim())) {
-            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT 5 As [SaleID], 1 AS [ProductID], GETDATE() AS [SaleDate], 50 AS [SaleQty], 10.88 AS [SalePrice];");
+            salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
             return;
         }
 

@@ -385,9 +385,9 @@ public sealed partial class CompanyInfoAdapterManager : Component
             }
 
             int leftDepth = 0;
-            System.Data.DataRow leftTest = this.nl(left, out leftDepth);
+            System.Data.DataRow leftTest = this.GetRoot(left, out leftDepth);
             int rightDepth = 0;
-            System.Data.DataRow rightTest = this.nl(right, out rightDepth);
+            System.Data.DataRow rightTest = this.GetRoot(right, out rightDepth);
             if (object.ReferenceEquals(leftTest, rightTest))
             {
                 return (this._childFirst * leftDepth.CompareTo(rightDepth));
@@ -399,6 +399,15 @@ public sealed partial class CompanyInfoAdapterManager : Component
             }
 
             return 1;
+        }
+
+        /// <summary>
+        /// Finds the root of a row in the relation and its distance from it.
+        /// </summary>
+        [DebuggerNonUserCode]
+        private DataRow GetRoot(DataRow row, out int distance)
+        {
+            return RelationRoot.Find(row, this._relation, out distance);
         }
     }
 }

@@ -40,10 +40,10 @@ public sealed class EntryEditorForm : KryptonForm
     {
         this.InitializeComponent();
         this.isUpdate = true;
-        this.shippingAddressID.Text = record.vs().ToString();
-        this.addressLine1.Text = record.aib();
-        this.addressLine2.Text = record.vt();
-        this.town.Text = record.aic().ToString();
+        this.shippingAddressID.Text = record.Id.ToString();
+        this.addressLine1.Text = record.Category;
+        this.addressLine2.Text = record.Title;
+        this.town.Text = record.Price.ToString();
     }
 
     /// <summary>
@@ -85,38 +85,38 @@ public sealed class EntryEditorForm : KryptonForm
 
         // kryptonLabel1
         this.kryptonLabel1.Location = new System.Drawing.Point(70, 36);
-        this.kryptonLabel1.Name = ResourceStrings.wc(1834641471);
+        this.kryptonLabel1.Name = ResourceStrings.GetString(1834641471);
         this.kryptonLabel1.Size = new System.Drawing.Size(68, 20);
         this.kryptonLabel1.TabIndex = 0;
-        this.kryptonLabel1.Values.Text = ResourceStrings.wc(1834644347);
+        this.kryptonLabel1.Values.Text = ResourceStrings.GetString(1834644347);
 
         // shippingAddressID
         this.shippingAddressID.AlwaysActive = false;
         this.shippingAddressID.Enabled = false;
         this.shippingAddressID.Location = new System.Drawing.Point(144, 36);
-        this.shippingAddressID.Name = ResourceStrings.wc(1834644330);
+        this.shippingAddressID.Name = ResourceStrings.GetString(1834644330);
         this.shippingAddressID.ReadOnly = true;
         this.shippingAddressID.Size = new System.Drawing.Size(280, 20);
         this.shippingAddressID.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
         this.shippingAddressID.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
         this.shippingAddressID.StateDisabled.Back.Color1 = System.Drawing.Color.White;
         this.shippingAddressID.TabIndex = 1;
-        this.shippingAddressID.Text = ResourceStrings.wc(1834644295);
+        this.shippingAddressID.Text = ResourceStrings.GetString(1834644295);
         this.shippingAddressID.TextAlign = HorizontalAlignment.Right;
 
         // kryptonLabel2
         this.kryptonLabel2.Location = new System.Drawing.Point(42, 62);
-        this.kryptonLabel2.Name = ResourceStrings.wc(1834641410);
+        this.kryptonLabel2.Name = ResourceStrings.GetString(1834641410);
         this.kryptonLabel2.Size = new System.Drawing.Size(96, 20);
         this.kryptonLabel2.TabIndex = 2;
-        this.kryptonLabel2.Values.ExtraText = ResourceStrings.wc(1834644299);
-        this.kryptonLabel2.Values.Text = ResourceStrings.wc(1834644275);
+        this.kryptonLabel2.Values.ExtraText = ResourceStrings.GetString(1834644299);
+        this.kryptonLabel2.Values.Text = ResourceStrings.GetString(1834644275);
 
         // addressLine1
         this.addressLine1.AlwaysActive = false;
         this.addressLine1.Location = new System.Drawing.Point(144, 62);
         this.addressLine1.MaxLength = 20;
-        this.addressLine1.Name = ResourceStrings.wc(1834644268);
+        this.addressLine1.Name = ResourceStrings.GetString(1834644268);
         this.addressLine1.Size = new System.Drawing.Size(280, 20);
         this.addressLine1.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
         this.addressLine1.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
@@ -124,17 +124,17 @@ public sealed class EntryEditorForm : KryptonForm
 
         // kryptonLabel3
         this.kryptonLabel3.Location = new System.Drawing.Point(38, 88);
-        this.kryptonLabel3.Name = ResourceStrings.wc(1834645487);
+        this.kryptonLabel3.Name = ResourceStrings.GetString(1834645487);
         this.kryptonLabel3.Size = new System.Drawing.Size(100, 20);
         this.kryptonLabel3.TabIndex = 4;
-        this.kryptonLabel3.Values.ExtraText = ResourceStrings.wc(1834644299);
-        this.kryptonLabel3.Values.Text = ResourceStrings.wc(1834644251);
+        this.kryptonLabel3.Values.ExtraText = ResourceStrings.GetString(1834644299);
+        this.kryptonLabel3.Values.Text = ResourceStrings.GetString(1834644251);
 
         // addressLine2
         this.addressLine2.AlwaysActive = false;
         this.addressLine2.Location = new System.Drawing.Point(144, 88);
         this.addressLine2.MaxLength = 255;
-        this.addressLine2.Name = ResourceStrings.wc(1834644212);
+        this.addressLine2.Name = ResourceStrings.GetString(1834644212);
         this.addressLine2.Size = new System.Drawing.Size(280, 20);
         this.addressLine2.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
         this.addressLine2.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
@@ -142,17 +142,17 @@ public sealed class EntryEditorForm : KryptonForm
 
         // kryptonLabel4
         this.kryptonLabel4.Location = new System.Drawing.Point(64, 114);
-        this.kryptonLabel4.Name = ResourceStrings.wc(1834645448);
+        this.kryptonLabel4.Name = ResourceStrings.GetString(1834645448);
         this.kryptonLabel4.Size = new System.Drawing.Size(74, 20);
         this.kryptonLabel4.TabIndex = 6;
-        this.kryptonLabel4.Values.ExtraText = ResourceStrings.wc(1834644299);
-        this.kryptonLabel4.Values.Text = ResourceStrings.wc(1834644195);
+        this.kryptonLabel4.Values.ExtraText = ResourceStrings.GetString(1834644299);
+        this.kryptonLabel4.Values.Text = ResourceStrings.GetString(1834644195);
 
         // town
         this.town.AlwaysActive = false;
         this.town.Location = new System.Drawing.Point(144, 114);
         this.town.MaxLength = 30;
-        this.town.Name = ResourceStrings.wc(1834644178);
+        this.town.Name = ResourceStrings.GetString(1834644178);
         this.town.Size = new System.Drawing.Size(280, 20);
         this.town.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
         this.town.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
@@ -160,18 +160,18 @@ public sealed class EntryEditorForm : KryptonForm
 
         // okay
         this.okay.Location = new System.Drawing.Point(238, 157);
-        this.okay.Name = ResourceStrings.wc(1834645241);
+        this.okay.Name = ResourceStrings.GetString(1834645241);
         this.okay.Size = new System.Drawing.Size(90, 25);
         this.okay.TabIndex = 8;
-        this.okay.Values.Text = ResourceStrings.wc(1834645229);
+        this.okay.Values.Text = ResourceStrings.GetString(1834645229);
         this.okay.Click += new EventHandler(this.Okay_Click);
 
         // cancel
         this.cancel.Location = new System.Drawing.Point(334, 157);
-        this.cancel.Name = ResourceStrings.wc(1834645204);
+        this.cancel.Name = ResourceStrings.GetString(1834645204);
         this.cancel.Size = new System.Drawing.Size(90, 25);
         this.cancel.TabIndex = 9;
-        this.cancel.Values.Text = ResourceStrings.wc(1834645188);
+        this.cancel.Values.Text = ResourceStrings.GetString(1834645188);
         this.cancel.Click += new EventHandler(this.Cancel_Click);
 
         // errorProvider
@@ -194,11 +194,11 @@ public sealed class EntryEditorForm : KryptonForm
         this.Controls.Add(this.shippingAddressID);
         this.Controls.Add(this.kryptonLabel1);
         this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-        this.Name = ResourceStrings.wc(1834644175);
+        this.Name = ResourceStrings.GetString(1834644175);
         this.ShowIcon = false;
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Text = ResourceStrings.wc(1834644153);
+        this.Text = ResourceStrings.GetString(1834644153);
         ((ISupportInitialize)this.errorProvider).EndInit();
         this.ResumeLayout(false);
         this.PerformLayout();
@@ -232,7 +232,7 @@ public sealed class EntryEditorForm : KryptonForm
         else 
         {
             this.errorProvider.SetError(this.addressLine1, string.Empty);
-            record.vs(this.addressLine1.Text.Trim());
+            record.Category = this.addressLine1.Text.Trim();
         }
 
         if (string.IsNullOrEmpty(this.addressLine2.Text.Trim()))
@@ -243,7 +243,7 @@ public sealed class EntryEditorForm : KryptonForm
         else
         {
             this.errorProvider.SetError(this.addressLine2, string.Empty);
-            record.vt(this.addressLine2.Text.Trim());
+            record.Title = this.addressLine2.Text.Trim();
         }
 
         double value = 0.0;
@@ -254,24 +254,24 @@ public sealed class EntryEditorForm : KryptonForm
         }
         else if (!double.TryParse(this.town.Text.Trim(), out value))
         {
-            this.errorProvider.SetError(this.town, ResourceStrings.wc(1834644018));
+            this.errorProvider.SetError(this.town, ResourceStrings.GetString(1834644018));
             return;
         }
         else
         {
             this.errorProvider.SetError(this.town, string.Empty);
-            record.vs(value);
+            record.Price = value;
         }
 
         bool success = false;
         if (this.isUpdate)
         {
-            record.vs(int.Parse(this.shippingAddressID.Text.Trim()));
-            success = DatabaseConnection.dw(record);
+            record.Id = int.Parse(this.shippingAddressID.Text.Trim());
+            success = DatabaseConnection.UpdateProduct(record);
         }
         else
         {
-            success = DatabaseConnection.dv(record);
+            success = DatabaseConnection.AddProduct(record);
         }
 
         if (!success)

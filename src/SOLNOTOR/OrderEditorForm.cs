@@ -70,7 +70,7 @@ namespace SOLNOTOR
             InitializeComponent();
             _nhapApm = nd;
 			string lenh = "SELECT ct.*,csp.HangSX,vt.DonViTinh FROM CHITIETAPM AS ct LEFT JOIN CungSP AS csp ON ct.SoCungSP=csp.SoCungSP LEFT JOIN VATTU AS vt ON ct.MaVatTu=vt.MaVatTu WHERE SoApm='" + nd.ThamSoAp().ToString() + "'";
-            ds = DatabaseConnection.LayChiTietApm(lenh ,"CHITIETAPM");
+            ds = DatabaseConnection.SqlHelper(lenh ,"CHITIETAPM");
         }
         #endregion
 
@@ -138,14 +138,14 @@ namespace SOLNOTOR
                     if (!String.IsNullOrEmpty(strMaVatTu))
                     {
                         string lenh = "SELECT * FROM VATTU WHERE MaVatTu='" + strMaVatTu.Replace("'", "''") + "'";
-                        DataSet ds1 = DatabaseConnection.LayChiTietApm(lenh, "VATTU");
+                        DataSet ds1 = DatabaseConnection.SqlHelper(lenh, "VATTU");
                         if (ds1 != null)
                         {
                             DataTable dt = ds1.Tables["VATTU"];
                             if (dt.Rows.Count == 1) //Found one Row
                             {
                                 int maVH = int.Parse(dt.Rows[0]["MaVatTu"].ToString());
-                                string tenVH = dt.Rows[0]["DonViTinh"].ToString();
+                                string tenVH = dt.Rows[0]["TenVatTu"].ToString();
 								double giaNhap = double.Parse(dt.Rows[0]["DonGia"].ToString());
                                 int soLuong = 0;
                                 if (MyData.Rows[e.RowIndex].Cells["Quantity"].Value != null) // Validate Quantity

@@ -45,12 +45,12 @@ public sealed class ProductEditForm : KryptonForm
         this.SuspendLayout();
         this.textBoxId.Text = record.GetId().ToString();
         this.textBoxName.Text = record.GetName();
-        this.textBoxContact.Text = record.GetContact();
+        this.textBoxContact.Text = record.GetMobile();
         this.richTextBoxAddress.Text = record.GetAddress();
         this.textBoxPhone.Text = record.GetPhone();
-        this.textBoxFax.Text = record.GetFax();
+        this.textBoxFax.Text = record.GetCountry();
         this.textBoxEmail.Text = record.GetEmail();
-        this.textBoxWebsite.Text = record.GetWebsite();
+        this.textBoxWebsite.Text = record.GetCity();
         this.ResumeLayout();
     }
 
@@ -314,7 +314,7 @@ public sealed class ProductEditForm : KryptonForm
         }
 
         this.errorProvider.SetError(this.textBoxContact, string.Empty);
-        record.SetContact(this.textBoxContact.Text.Trim());
+        record.SetMobile(this.textBoxContact.Text.Trim());
 
         if (string.IsNullOrEmpty(this.richTextBoxAddress.Text.Trim()))
         {
@@ -326,9 +326,9 @@ public sealed class ProductEditForm : KryptonForm
         record.SetAddress(this.richTextBoxAddress.Text.Trim());
 
         record.SetPhone(this.textBoxPhone.Text.Trim());
-        record.SetFax(this.textBoxFax.Text.Trim());
+        record.SetCountry(this.textBoxFax.Text.Trim());
         record.SetEmail(this.textBoxEmail.Text.Trim());
-        record.SetWebsite(this.textBoxWebsite.Text.Trim());
+        record.SetCity(this.textBoxWebsite.Text.Trim());
 
         bool saved = false;
         if (!this.isEditing)

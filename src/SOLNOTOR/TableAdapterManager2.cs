@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
-using System.Data.OleDb;
+using MySqlConnector;
 using System.Diagnostics;
 
 /// <summary>Saves the changes of the products data set through its table adapter in one transaction.</summary>
@@ -234,8 +234,8 @@ public sealed partial class TableAdapterManager2 : Component
                 if (this.productsTableAdapter != null)
                 {
                     revertConnections.Add(this.productsTableAdapter, this.productsTableAdapter.Connection());
-                    this.productsTableAdapter.SetConnection((OleDbConnection)workConnection);
-                    this.productsTableAdapter.SetTransaction((OleDbTransaction)workTransaction);
+                    this.productsTableAdapter.SetConnection((MySqlConnection)workConnection);
+                    this.productsTableAdapter.SetTransaction((MySqlTransaction)workTransaction);
                     if (this.productsTableAdapter.Adapter().AcceptChangesDuringUpdate)
                     {
                         this.productsTableAdapter.Adapter().AcceptChangesDuringUpdate = false;
@@ -296,7 +296,7 @@ public sealed partial class TableAdapterManager2 : Component
 
             if (this.productsTableAdapter != null)
             {
-                this.productsTableAdapter.SetConnection((OleDbConnection)revertConnections[this.productsTableAdapter]);
+                this.productsTableAdapter.SetConnection((MySqlConnection)revertConnections[this.productsTableAdapter]);
                 this.productsTableAdapter.SetTransaction(null);
             }
 
@@ -395,6 +395,15 @@ public sealed partial class TableAdapterManager2 : Component
             }
 
             return 1;
+        }
+
+        /// <summary>
+        /// Finds the root of a row in the relation and its distance from it.
+        /// </summary>
+        [DebuggerNonUserCode]
+        private DataRow GetRoot(DataRow row, out int distance)
+        {
+            return RelationRoot.Find(row, this.relation, out distance);
         }
     }
 }

@@ -94,61 +94,61 @@ public sealed class ReportForm : KryptonForm
         this.SuspendLayout();
 
         // orderDetailsBindingSource
-        this.orderDetailsBindingSource.DataMember = ResourceStrings.wc(1834643935);
+        this.orderDetailsBindingSource.DataMember = ResourceStrings.GetString(1834643935);
         this.orderDetailsBindingSource.DataSource = this.orderDetailsDS;
 
         // orderDetailsDS
-        this.orderDetailsDS.DataSetName = ResourceStrings.wc(1834643912);
+        this.orderDetailsDS.DataSetName = ResourceStrings.GetString(1834643912);
         this.orderDetailsDS.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 
         // customersBindingSource
-        this.customersBindingSource.DataMember = ResourceStrings.wc(1834643879);
+        this.customersBindingSource.DataMember = ResourceStrings.GetString(1834643879);
         this.customersBindingSource.DataSource = this.customersDS;
 
         // customersDS
-        this.customersDS.DataSetName = ResourceStrings.wc(1834643863);
+        this.customersDS.DataSetName = ResourceStrings.GetString(1834643863);
         this.customersDS.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 
         // ordersBindingSource
-        this.ordersBindingSource.DataMember = ResourceStrings.wc(1834641393);
+        this.ordersBindingSource.DataMember = ResourceStrings.GetString(1834641393);
         this.ordersBindingSource.DataSource = this.ordersDS;
 
         // ordersDS
-        this.ordersDS.DataSetName = ResourceStrings.wc(1834640437);
+        this.ordersDS.DataSetName = ResourceStrings.GetString(1834640437);
         this.ordersDS.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 
         // companyInfoBindingSource
-        this.companyInfoBindingSource.DataMember = ResourceStrings.wc(1834643841);
+        this.companyInfoBindingSource.DataMember = ResourceStrings.GetString(1834643841);
         this.companyInfoBindingSource.DataSource = this.companyInfoDS;
 
         // companyInfoDS
-        this.companyInfoDS.DataSetName = ResourceStrings.wc(1834643827);
+        this.companyInfoDS.DataSetName = ResourceStrings.GetString(1834643827);
         this.companyInfoDS.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 
         // reportViewer1
         this.reportViewer1.Dock = DockStyle.Fill;
-        reportDataSource1.Name = ResourceStrings.wc(1834643823);
+        reportDataSource1.Name = ResourceStrings.GetString(1834643823);
         reportDataSource1.Value = this.orderDetailsBindingSource;
-        reportDataSource2.Name = ResourceStrings.wc(1834643777);
+        reportDataSource2.Name = ResourceStrings.GetString(1834643777);
         reportDataSource2.Value = this.customersBindingSource;
-        reportDataSource3.Name = ResourceStrings.wc(1834643775);
+        reportDataSource3.Name = ResourceStrings.GetString(1834643775);
         reportDataSource3.Value = this.ordersBindingSource;
-        reportDataSource4.Name = ResourceStrings.wc(1834643752);
+        reportDataSource4.Name = ResourceStrings.GetString(1834643752);
         reportDataSource4.Value = this.companyInfoBindingSource;
         this.reportViewer1.LocalReport.DataSources.Add(reportDataSource1);
         this.reportViewer1.LocalReport.DataSources.Add(reportDataSource2);
         this.reportViewer1.LocalReport.DataSources.Add(reportDataSource3);
         this.reportViewer1.LocalReport.DataSources.Add(reportDataSource4);
-        this.reportViewer1.LocalReport.ReportEmbeddedResource = ResourceStrings.wc(1834643715);
+        this.reportViewer1.LocalReport.ReportEmbeddedResource = ResourceStrings.GetString(1834643715);
         this.reportViewer1.Location = new System.Drawing.Point(0, 0);
-        this.reportViewer1.Name = ResourceStrings.wc(1834643707);
+        this.reportViewer1.Name = ResourceStrings.GetString(1834643707);
         this.reportViewer1.Size = new System.Drawing.Size(794, 576);
         this.reportViewer1.TabIndex = 0;
 
         // table adapters
         this.orderDetailsTableAdapter.SetClearBeforeFill(true);
         this.customerTableAdapter.SetClearBeforeFill(true);
-        this.ordersTableAdapter.co(true);
+        this.ordersTableAdapter.SetClearBeforeFill(true);
         this.companyInfoTableAdapter.SetClearBeforeFill(true);
 
         // ReportForm
@@ -158,11 +158,11 @@ public sealed class ReportForm : KryptonForm
         this.ClientSize = new System.Drawing.Size(794, 576);
         this.Controls.Add(this.reportViewer1);
         this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-        this.Name = ResourceStrings.wc(1834643668);
+        this.Name = ResourceStrings.GetString(1834643668);
         this.ShowIcon = false;
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
-        this.Text = ResourceStrings.wc(1834643654);
+        this.Text = ResourceStrings.GetString(1834643654);
         this.FormClosing += new FormClosingEventHandler(this.CashierReport_FormClosing);
         this.Load += new EventHandler(this.CusomerHistoryReport_Load);
         ((ISupportInitialize)this.orderDetailsBindingSource).EndInit();
@@ -199,11 +199,11 @@ public sealed class ReportForm : KryptonForm
     /// <param name="e">Load event argument.</param>
     private void CusomerHistoryReport_Load(object sender, EventArgs e)
     {
-        this.companyInfoTableAdapter.FillData(this.companyInfoDS.zf());
+        this.companyInfoTableAdapter.FillData(this.companyInfoDS.GetCompanyInfoTable());
 
-        this.ordersTableAdapter.__n02ca22c3bd518a0023c68003(this.ordersDS.GetOrdersTable(), this.selectedOrder.ei());
-        this.customerTableAdapter.FillById(this.customersDS.aan(), this.selectedOrder.ej());
-        this.orderDetailsTableAdapter.FillOrderDetails(this.orderDetailsDS.GetOrderDetailsTable(), this.selectedOrder.ei());
+        this.ordersTableAdapter.FillBySaleId(this.ordersDS.GetOrdersTable(), this.selectedOrder.ThamSoAp());
+        this.customerTableAdapter.FillById(this.customersDS.GetCustomersTable(), this.selectedOrder.CustomerId);
+        this.orderDetailsTableAdapter.FillOrderDetails(this.orderDetailsDS.GetOrderDetailsTable(), this.selectedOrder.ThamSoAp());
         this.reportViewer1.RefreshReport();
     }
 }
