@@ -363,12 +363,25 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>
-    /// A combo box.
+    /// A combo box that, as on Windows, shows the current row of its data source once the list fills.
     /// </summary>
     public class KryptonComboBox : ComboBox, ISupportInitialize
     {
         /// <summary>Gets the palette values of the disabled state.</summary>
         public PaletteState StateDisabled { get; } = new PaletteState();
+
+        /// <summary>
+        /// Sets the items, then selects the data source's current row when nothing is selected.
+        /// </summary>
+        /// <param name="value">The items.</param>
+        protected override void SetItemsCore(System.Collections.IList value)
+        {
+            base.SetItemsCore(value);
+            if (this.SelectedIndex == -1 && this.DataManager != null && this.DataManager.Position >= 0 && this.DataManager.Position < this.Items.Count)
+            {
+                this.SelectedIndex = this.DataManager.Position;
+            }
+        }
 
         /// <summary>Begins the initialization by the designer code.</summary>
         public void BeginInit()

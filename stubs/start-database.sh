@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the SQL Server stand-in: MariaDB in MSSQL mode, on 127.0.0.1:3307, with its data folder
+# Starts the SQL Server stand-in: MariaDB in MSSQL mode (strict, as SQL Server refuses bad values), on 127.0.0.1:3307, with its data folder
 # outside the checkout. Creates the database dbo from src/schema.sql when it is missing, and returns
 # once the server answers. Safe to run twice.
 set -eu
@@ -15,7 +15,7 @@ if ! mariadb-admin --protocol=socket --socket="$socket" -uroot ping >/dev/null 2
         mariadb-install-db --no-defaults --user="$(id -un)" --datadir="$data" --auth-root-authentication-method=socket >"$data/install.log" 2>&1
     fi
     mariadbd --no-defaults --user="$(id -un)" --datadir="$data" --socket="$socket" --pid-file="$data/mysqld.pid" \
-        --bind-address=127.0.0.1 --port=$port --sql-mode=MSSQL --character-set-server=utf8mb4 \
+        --bind-address=127.0.0.1 --port=$port --sql-mode=MSSQL,STRICT_TRANS_TABLES --character-set-server=utf8mb4 \
         --collation-server=utf8mb4_unicode_ci --log-error="$data/error.log" >/dev/null 2>&1 &
     for _ in $(seq 1 60); do
         mariadb-admin --protocol=socket --socket="$socket" -uroot ping >/dev/null 2>&1 && break
