@@ -84,7 +84,7 @@ public sealed class CompanyInfoForm : KryptonForm
         this.kryptonLabel1.Values.Text = "Company name";
 
         // companyName
-        this.companyName.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "CompanyName", true));
+        this.companyName.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "CompanyName", true, DataSourceUpdateMode.OnPropertyChanged));
         this.companyName.Location = new System.Drawing.Point(126, 24);
         this.companyName.MaxLength = 100;
         this.companyName.Name = "companyName";
@@ -99,7 +99,7 @@ public sealed class CompanyInfoForm : KryptonForm
         this.kryptonLabel2.Values.Text = "Address";
 
         // address
-        this.address.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "Address", true));
+        this.address.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "Address", true, DataSourceUpdateMode.OnPropertyChanged));
         this.address.Location = new System.Drawing.Point(126, 50);
         this.address.MaxLength = 255;
         this.address.Name = "address";
@@ -114,7 +114,7 @@ public sealed class CompanyInfoForm : KryptonForm
         this.kryptonLabel3.Values.Text = "Phone";
 
         // phone
-        this.phone.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "Phone", true));
+        this.phone.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "Phone", true, DataSourceUpdateMode.OnPropertyChanged));
         this.phone.Location = new System.Drawing.Point(126, 76);
         this.phone.MaxLength = 50;
         this.phone.Name = "phone";
@@ -129,7 +129,7 @@ public sealed class CompanyInfoForm : KryptonForm
         this.kryptonLabel4.Values.Text = "Email";
 
         // email
-        this.email.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "Email", true));
+        this.email.DataBindings.Add(new Binding("Text", this.companyInfoBindingSource, "Email", true, DataSourceUpdateMode.OnPropertyChanged));
         this.email.Location = new System.Drawing.Point(126, 102);
         this.email.MaxLength = 50;
         this.email.Name = "email";
