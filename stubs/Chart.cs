@@ -112,7 +112,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     e.Graphics.FillEllipse(Brushes.SteelBlue, drawn[i].X - 3, drawn[i].Y - 3, 6, 6);
                     string label = points[i].Key is DateTime date ? date.ToShortDateString() : Convert.ToString(points[i].Key);
-                    e.Graphics.DrawString(label, this.Font, Brushes.Black, drawn[i].X - 20, plot.Bottom + 4);
+                    e.Graphics.DrawString(label, this.Font, Brushes.Black, Math.Min(drawn[i].X - 20, this.Width - 80), plot.Bottom + 4);
                 }
 
                 e.Graphics.DrawString(top.ToString("0.##"), this.Font, Brushes.Black, 2, plot.Top);

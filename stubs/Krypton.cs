@@ -2,8 +2,10 @@
 // Windows Forms controls with only the members SOLNOTOR calls. The palette members keep their values
 // and draw nothing of their own.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -247,8 +249,8 @@ namespace ComponentFactory.Krypton.Toolkit
         /// </summary>
         public ButtonSpecAny()
         {
-            this.Button = new Button { Dock = DockStyle.Right, Width = 22, Cursor = Cursors.Default };
-            this.Button.Click += (sender, e) => this.Click?.Invoke(this, e);
+            this.Face = new Label { Width = 22, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleCenter, BackColor = SystemColors.Control };
+            this.Face.Click += (sender, e) => this.Click?.Invoke(this, e);
         }
 
         /// <summary>Occurs when the button is clicked.</summary>
@@ -265,25 +267,27 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             get
             {
-                return this.Button.Text;
+                return this.Face.Text;
             }
 
             set
             {
-                this.Button.Text = value;
+                this.Face.Text = value;
             }
         }
 
-        /// <summary>Gets the control that shows the button.</summary>
-        internal Button Button { get; }
+        /// <summary>Gets the label that shows the button; Mono's buttons leave no room for a text this small.</summary>
+        internal Label Face { get; }
     }
 
     /// <summary>
-    /// The buttons of a text box.
+    /// The buttons of a text box, drawn over its right end in its parent: Mono paints a text box
+    /// over the controls it holds.
     /// </summary>
     public sealed class ButtonSpecCollection
     {
         private readonly Control owner;
+        private readonly List<Label> buttons = new List<Label>();
 
         /// <summary>
         /// Initializes a new instance of the ButtonSpecCollection class.
@@ -292,6 +296,9 @@ namespace ComponentFactory.Krypton.Toolkit
         internal ButtonSpecCollection(Control owner)
         {
             this.owner = owner;
+            owner.ParentChanged += (sender, e) => this.Place();
+            owner.LocationChanged += (sender, e) => this.Place();
+            owner.SizeChanged += (sender, e) => this.Place();
         }
 
         /// <summary>
@@ -300,9 +307,22 @@ namespace ComponentFactory.Krypton.Toolkit
         /// <param name="specs">The buttons.</param>
         public void AddRange(ButtonSpecAny[] specs)
         {
-            foreach (ButtonSpecAny spec in specs)
+            this.buttons.AddRange(specs.Select(spec => spec.Face));
+            this.Place();
+        }
+
+        /// <summary>
+        /// Puts the buttons over the right end of the text box, from right to left.
+        /// </summary>
+        private void Place()
+        {
+            int right = this.owner.Right - 1;
+            foreach (Label button in this.buttons)
             {
-                this.owner.Controls.Add(spec.Button);
+                button.Parent = this.owner.Parent;
+                button.Bounds = new Rectangle(right - button.Width, this.owner.Top + 1, button.Width, this.owner.Height - 2);
+                button.BringToFront();
+                right -= button.Width;
             }
         }
     }

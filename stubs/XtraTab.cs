@@ -72,19 +72,11 @@ namespace DevExpress.XtraTab
         /// <summary>Occurs when another page is selected.</summary>
         public event TabPageChangedEventHandler SelectedPageChanged;
 
-        /// <summary>Gets or sets where the tab headers stand.</summary>
-        public TabHeaderLocation HeaderLocation
-        {
-            get
-            {
-                return (TabHeaderLocation)this.Alignment;
-            }
-
-            set
-            {
-                this.Alignment = (TabAlignment)value;
-            }
-        }
+        /// <summary>
+        /// Gets or sets where the tab headers stand. The value is kept, and the headers stay on top:
+        /// Mono clips the titles of side headers, and their strip covers the right edge of the pages.
+        /// </summary>
+        public TabHeaderLocation HeaderLocation { get; set; }
 
         /// <summary>Gets or sets the selected page.</summary>
         public XtraTabPage SelectedTabPage
