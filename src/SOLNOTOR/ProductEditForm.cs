@@ -172,9 +172,9 @@ public sealed class ProductEditForm : KryptonForm
         this.textBoxPhone.TabIndex = 9;
 
         // labelFax
-        this.labelFax.Location = new Point(110, 261);
+        this.labelFax.Location = new Point(85, 261);
         this.labelFax.Name = ResourceStrings.GetString(1834645372);
-        this.labelFax.Size = new Size(28, 20);
+        this.labelFax.Size = new Size(53, 20);
         this.labelFax.TabIndex = 10;
         this.labelFax.Values.Text = ResourceStrings.GetString(1834641637);
 
