@@ -76,6 +76,9 @@ public sealed class CompanyInfoForm : KryptonForm
         this.companyInfoBindingSource.DataMember = "CompanyInfo";
         this.companyInfoBindingSource.DataSource = this.companyInfoDS;
 
+        // companyInfoTableAdapter
+        this.companyInfoTableAdapter.SetClearBeforeFill(true);
+
         // kryptonLabel1
         this.kryptonLabel1.Location = new System.Drawing.Point(20, 24);
         this.kryptonLabel1.Name = "kryptonLabel1";
@@ -188,7 +191,6 @@ public sealed class CompanyInfoForm : KryptonForm
     /// <param name="e">Load event argument.</param>
     private void CompanyInfoForm_Load(object sender, EventArgs e)
     {
-        this.companyInfoTableAdapter.SetClearBeforeFill(true);
         this.companyInfoTableAdapter.FillData(this.companyInfoDS.GetCompanyInfoTable());
     }
 
