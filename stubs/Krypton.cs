@@ -1,6 +1,7 @@
 // Stand-in for the ComponentFactory Krypton Toolkit, which can't be had here: thin subclasses of the
 // Windows Forms controls with only the members SOLNOTOR calls. The palette members keep their values
-// and draw nothing of their own.
+// and draw nothing of their own. The data grid view raises the end of an edit in the new row only once
+// Mono has made that row real, so that its handler reads the typed value, as on Windows.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -460,6 +461,44 @@ namespace ComponentFactory.Krypton.Toolkit
     /// </summary>
     public class KryptonDataGridView : DataGridView
     {
+        /// <summary>The end of an edit in the new row, held until Mono has made that row real.</summary>
+        private DataGridViewCellEventArgs heldCellEndEdit;
+
+        /// <summary>
+        /// Raises the end of an edit, or holds it while its row is still the new row.
+        /// </summary>
+        /// <param name="e">The cell whose edit ended.</param>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == this.NewRowIndex)
+            {
+                this.heldCellEndEdit = e;
+                return;
+            }
+
+            base.OnCellEndEdit(e);
+        }
+
+        /// <summary>
+        /// Raises the held end of an edit once its row is no longer the new row, then moves the current cell.
+        /// </summary>
+        /// <param name="columnIndex">The column of the new current cell.</param>
+        /// <param name="rowIndex">The row of the new current cell.</param>
+        /// <param name="setAnchorCellAddress">Whether the anchor cell moves too.</param>
+        /// <param name="validateCurrentCell">Whether the current cell is validated.</param>
+        /// <param name="throughMouseClick">Whether a mouse click moves the cell.</param>
+        /// <returns>Whether the current cell moved.</returns>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            DataGridViewCellEventArgs held = this.heldCellEndEdit;
+            if (held != null && held.RowIndex != this.NewRowIndex)
+            {
+                this.heldCellEndEdit = null;
+                base.OnCellEndEdit(held);
+            }
+
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
     }
 
     /// <summary>
