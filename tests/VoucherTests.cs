@@ -76,6 +76,20 @@ public class VoucherTests : DatabaseTest
     }
 
     [Fact]
+    public void AnEmptyDiscountBoxNeitherStopsRemovingALineNorMarksThePercent()
+    {
+        var form = this.Fill(Ui.Open(new OrderEditorForm()), this.hammer, "2", "100", this.paint, "3", "50");
+        Ui.Get<TextBox>(form, "txtChietKhau").Text = string.Empty;
+        Ui.Get<TextBox>(form, "txtPhanTramCK").Text = "10";
+        Ui.Answer(DialogResult.Yes);
+
+        Ui.Click(form, "MyData_CellContentClick", new DataGridViewCellEventArgs(Grid(form).Columns["XoaVatTu"].Index, 0));
+
+        Assert.Equal(string.Empty, Ui.Get<ErrorProvider>(form, "errorProvider1").GetError(Ui.Get<Control>(form, "txtPhanTramCK")));
+        Assert.Equal("135", Ui.Get<TextBox>(form, "txtTongCong").Text);
+    }
+
+    [Fact]
     public void ClosingSavesTheVoucherAsASaleThatTheSalesTabLists()
     {
         var main = Ui.Open(new MainForm());

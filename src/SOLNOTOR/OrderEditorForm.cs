@@ -255,8 +255,14 @@ namespace SOLNOTOR
 
         private void UpdateSub_TotalText()
         {
-            _nhapApm.GanChietKhau(int.Parse(txtChietKhau.Text.Trim()));
-            _nhapApm.GanPhanTramCK(double.Parse(txtPhanTramCK.Text.Trim()));
+            if (int.TryParse(txtChietKhau.Text.Trim(), out int chietKhau))
+            {
+                _nhapApm.GanChietKhau(chietKhau);
+            }
+            if (double.TryParse(txtPhanTramCK.Text.Trim(), out double phanTramCK))
+            {
+                _nhapApm.GanPhanTramCK(phanTramCK);
+            }
             txtTongSoLuong.Text = _nhapApm.TongSoLuong().ToString(); //showing total only
             txtTongCong.Text = _nhapApm.TinhThanhTien().ToString();  //showing total only
             if (_nhapApm.ThaoTac() == "Đã xác nhận")
