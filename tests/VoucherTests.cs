@@ -137,6 +137,25 @@ public class VoucherTests : DatabaseTest
     }
 
     [Fact]
+    public void ConfirmingASavedVoucherSavesItsEditedLinesFirst()
+    {
+        int sale = Db.Sale(this.customer, DateTime.Today, 0, this.hammer, "Hammer", 2, 100);
+        var main = Ui.Open(new MainForm());
+        Ui.When<OrderEditorForm>(form =>
+        {
+            Type(form, 0, "Quantity", "3");
+            Ui.Answer(DialogResult.Yes);
+            Ui.When<ReportForm>(report => { });
+            Ui.Click(form, "btnSave_Click");
+        });
+
+        Ui.Click(main, "klSaleView_LinkClicked");
+
+        Assert.Equal("Đã xác nhận|3|300", Db.Scalar("SELECT CONCAT([Status], '|', [Qty], '|', [Total]) FROM [Sales] WHERE [SaleID] = " + sale));
+        Assert.Equal(3, Db.Scalar("SELECT [SoLuong] FROM [CHITIETAPM]"));
+    }
+
+    [Fact]
     public void ACancelledVoucherNoLongerCountsInTheSales()
     {
         Db.Sale(this.customer, DateTime.Today, 0, this.paint, "Red paint", 1, 10);

@@ -368,11 +368,8 @@ namespace SOLNOTOR
         {
 			if (_nhapApm.ThaoTac() == "Đang sửa" && KryptonMessageBox.Show("Bạn có muốn cập nhật phiếu nhập này vào hệ thống không?", "Xác nhận", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                if (_nhapApm.ThamSoAp() == 0)
-                {
-                    LuuAPM();
-                }
-                if (_nhapApm.ThamSoAp() != 0 //Voucher ID found
+                if (LuuAPM() //Voucher and its lines saved
+                    && _nhapApm.ThamSoAp() != 0 //Voucher ID found
                     && DatabaseConnection.XacNhanPhieu(_nhapApm.ThamSoAp())) //Update successful
                 {
                     _nhapApm.XacDinhThaoTac("Đã xác nhận");
