@@ -1314,7 +1314,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         }
 
         int Id = int.Parse(row.Cells["CustomerID"].Value.ToString());
-        string Name = row.Cells["Phone"].Value.ToString();
+        string Name = row.Cells["Name"].Value.ToString();
 
         if (KryptonMessageBox.Show("Are you sure you want to delete product " + Name + "?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             if (DatabaseConnection.DeleteCustomer(new CustomerRecord(Id))) {
