@@ -1450,7 +1450,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     }
 
     private void klLast365_LinkClicked(object sender, EventArgs e) {
-        Process.Start("hh.exe", Application.StartupPath + "\\Help.chm");
+        Process.Start("hh.exe", "\"" + Application.StartupPath + "\\Help.chm\"");
     }
 
     private void klLast7_LinkClicked(object sender, EventArgs e) {
