@@ -1188,6 +1188,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         if (form.ShowDialog(this) == DialogResult.OK) {
             productsTableAdapter.Fill(productsDS1.GetProductsTable());
         }
+        form.Dispose();
     }
 
     /// <summary>
@@ -1215,6 +1216,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         if (form.ShowDialog(this) == DialogResult.OK) {
             productsTableAdapter.Fill(productsDS1.GetProductsTable());
         }
+        form.Dispose();
     }
 
     /// <summary>
@@ -1266,6 +1268,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         if (form.ShowDialog(this) == DialogResult.OK) {
             customersTableAdapter.FillAll(customersDS1.GetCustomersTable());
         }
+        form.Dispose();
     }
 
     /// <summary>
@@ -1297,6 +1300,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         if (form.ShowDialog() == DialogResult.OK) {
             customersTableAdapter.FillAll(customersDS1.GetCustomersTable());
         }
+        form.Dispose();
     }
 
     /// <summary>
@@ -1350,6 +1354,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         if (form.ShowDialog(this) == DialogResult.OK) {
             salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
         }
+        form.Dispose();
     }
 
     private void klViewGroup_LinkClicked(object sender, EventArgs e) {
@@ -1392,6 +1397,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
             if (form.ShowDialog(this) == DialogResult.OK) {
                 salesTableAdapter.FillByQuery(ordersDS1.GetOrdersTable(), "SELECT * FROM [dbo].[SalesView];");
             }
+            form.Dispose();
         }
     }
 
@@ -1456,11 +1462,13 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     private void klLast7_LinkClicked(object sender, EventArgs e) {
         ReportsDialog form = new ReportsDialog();
         form.ShowDialog();
+        form.Dispose();
     }
 
     private void klLast30_LinkClicked(object sender, EventArgs e) {
         CompanyInfoForm form = new CompanyInfoForm();
         form.ShowDialog();
+        form.Dispose();
     }
 
     private void klLastes90_LinkClicked(object sender, EventArgs e) {
@@ -1498,6 +1506,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
 
             SalesReportForm form = new SalesReportForm(startDate, endDate);
             form.ShowDialog(this);
+            form.Dispose();
         }
     }
 }

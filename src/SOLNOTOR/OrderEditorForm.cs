@@ -380,6 +380,7 @@ namespace SOLNOTOR
             {
                 ReportForm frm = new ReportForm(_nhapApm);
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 

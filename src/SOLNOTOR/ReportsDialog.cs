@@ -129,5 +129,6 @@ public sealed class ReportsDialog : KryptonForm
     {
         SalesReportForm form = new SalesReportForm(this.startDate.Value.Date, this.endDate.Value.Date);
         form.ShowDialog(this);
+        form.Dispose();
     }
 }
