@@ -50,7 +50,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn11;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn12;
     private DevExpress.XtraTab.XtraTabPage xtraTabPage4;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klViewSales;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klSaleAdd;
     private ComponentFactory.Krypton.Toolkit.KryptonDataGridView dataGridView4;
     private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klOrdersReload;
     private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klViewAll;
@@ -74,19 +74,19 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
     private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klToday;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klThisWeek;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klThisMonth;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klThisYear;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klAll;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klCurrently;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klLast7;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klLast365;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klLast30;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klNewSale;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klNewCustomer;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klNewProduct;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klSales;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klCustomers;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klProducts;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klReports;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klHelp;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klCompanyInfo;
     private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel4;
     private ComponentFactory.Krypton.Toolkit.KryptonTextBox kryptonTextBox4;
     private ComponentFactory.Krypton.Toolkit.ButtonSpecAny buttonSpecAny4;
-    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klLastes90;
+    private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel klVendorSite;
     private DevExpress.XtraTab.XtraTabPage xtraTabPage5;
     private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButton2;
     private ComponentFactory.Krypton.Toolkit.KryptonButton kryptonButton1;
@@ -138,16 +138,16 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
       this.bindingSource2 = new System.Windows.Forms.BindingSource(this.components);
       this.ordersDS1 = new SOLNOTOR.OrdersDS();
       this.kryptonGroupBox2 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-      this.klLastes90 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klLast30 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klLast7 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klLast365 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klToday = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klThisWeek = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klThisMonth = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klThisYear = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klAll = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klCurrently = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klVendorSite = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klCompanyInfo = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klReports = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klHelp = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klNewSale = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klNewCustomer = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klNewProduct = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klSales = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klCustomers = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klProducts = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
       this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();
       this.kryptonTextBox1 = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
       this.buttonSpecAny1 = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
@@ -196,7 +196,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
       this.klOrdersReload = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
       this.klViewAll = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
       this.klViewGroup = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-      this.klViewSales = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+      this.klSaleAdd = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
       this.xtraTabPage5 = new DevExpress.XtraTab.XtraTabPage();
       this.kryptonButton4 = new ComponentFactory.Krypton.Toolkit.KryptonButton();
       this.kryptonButton2 = new ComponentFactory.Krypton.Toolkit.KryptonButton();
@@ -379,110 +379,110 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
       // 
       // kryptonGroupBox2.Panel
       // 
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klLastes90);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klLast30);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klLast7);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klLast365);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klToday);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klThisWeek);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klThisMonth);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klThisYear);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klAll);
-      this.kryptonGroupBox2.Panel.Controls.Add(this.klCurrently);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klVendorSite);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klCompanyInfo);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klReports);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klHelp);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klNewSale);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klNewCustomer);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klNewProduct);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klSales);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klCustomers);
+      this.kryptonGroupBox2.Panel.Controls.Add(this.klProducts);
       this.kryptonGroupBox2.Size = new System.Drawing.Size(173, 360);
       this.kryptonGroupBox2.TabIndex = 1;
       this.kryptonGroupBox2.Text = "Shortcuts";
       this.kryptonGroupBox2.Values.Heading = "Shortcuts";
       // 
-      // klLastes90
+      // klVendorSite
       // 
-      this.klLastes90.Location = new System.Drawing.Point(17, 306);
-      this.klLastes90.Name = "klLastes90";
-      this.klLastes90.Size = new System.Drawing.Size(45, 20);
-      this.klLastes90.TabIndex = 9;
-      this.klLastes90.Values.Text = "last 90";
-      this.klLastes90.LinkClicked += new System.EventHandler(this.klLastes90_LinkClicked);
+      this.klVendorSite.Location = new System.Drawing.Point(17, 306);
+      this.klVendorSite.Name = "klVendorSite";
+      this.klVendorSite.Size = new System.Drawing.Size(45, 20);
+      this.klVendorSite.TabIndex = 9;
+      this.klVendorSite.Values.Text = "last 90";
+      this.klVendorSite.LinkClicked += new System.EventHandler(this.klVendorSite_LinkClicked);
       // 
-      // klLast30
+      // klCompanyInfo
       // 
-      this.klLast30.Location = new System.Drawing.Point(17, 13);
-      this.klLast30.Name = "klLast30";
-      this.klLast30.Size = new System.Drawing.Size(122, 20);
-      this.klLast30.TabIndex = 8;
-      this.klLast30.Values.Text = "Last 30 days";
-      this.klLast30.LinkClicked += new System.EventHandler(this.klLast30_LinkClicked);
+      this.klCompanyInfo.Location = new System.Drawing.Point(17, 13);
+      this.klCompanyInfo.Name = "klCompanyInfo";
+      this.klCompanyInfo.Size = new System.Drawing.Size(122, 20);
+      this.klCompanyInfo.TabIndex = 8;
+      this.klCompanyInfo.Values.Text = "Last 30 days";
+      this.klCompanyInfo.LinkClicked += new System.EventHandler(this.klCompanyInfo_LinkClicked);
       // 
-      // klLast7
+      // klReports
       // 
-      this.klLast7.Location = new System.Drawing.Point(17, 280);
-      this.klLast7.Name = "klLast7";
-      this.klLast7.Size = new System.Drawing.Size(44, 20);
-      this.klLast7.TabIndex = 7;
-      this.klLast7.Values.Text = "last 7";
-      this.klLast7.LinkClicked += new System.EventHandler(this.klLast7_LinkClicked);
+      this.klReports.Location = new System.Drawing.Point(17, 280);
+      this.klReports.Name = "klReports";
+      this.klReports.Size = new System.Drawing.Size(44, 20);
+      this.klReports.TabIndex = 7;
+      this.klReports.Values.Text = "last 7";
+      this.klReports.LinkClicked += new System.EventHandler(this.klReports_LinkClicked);
       // 
-      // klLast365
+      // klHelp
       // 
-      this.klLast365.Location = new System.Drawing.Point(17, 254);
-      this.klLast365.Name = "klLast365";
-      this.klLast365.Size = new System.Drawing.Size(36, 20);
-      this.klLast365.TabIndex = 6;
-      this.klLast365.Values.Text = "last 365";
-      this.klLast365.LinkClicked += new System.EventHandler(this.klLast365_LinkClicked);
+      this.klHelp.Location = new System.Drawing.Point(17, 254);
+      this.klHelp.Name = "klHelp";
+      this.klHelp.Size = new System.Drawing.Size(36, 20);
+      this.klHelp.TabIndex = 6;
+      this.klHelp.Values.Text = "last 365";
+      this.klHelp.LinkClicked += new System.EventHandler(this.klHelp_LinkClicked);
       // 
-      // klToday
+      // klNewSale
       // 
-      this.klToday.Location = new System.Drawing.Point(17, 210);
-      this.klToday.Name = "klToday";
-      this.klToday.Size = new System.Drawing.Size(126, 20);
-      this.klToday.TabIndex = 5;
-      this.klToday.Values.Text = "Sales for today";
-      this.klToday.LinkClicked += new System.EventHandler(this.klToday_LinkClicked);
+      this.klNewSale.Location = new System.Drawing.Point(17, 210);
+      this.klNewSale.Name = "klNewSale";
+      this.klNewSale.Size = new System.Drawing.Size(126, 20);
+      this.klNewSale.TabIndex = 5;
+      this.klNewSale.Values.Text = "Sales for today";
+      this.klNewSale.LinkClicked += new System.EventHandler(this.klNewSale_LinkClicked);
       // 
-      // klThisWeek
+      // klNewCustomer
       // 
-      this.klThisWeek.Location = new System.Drawing.Point(17, 184);
-      this.klThisWeek.Name = "klThisWeek";
-      this.klThisWeek.Size = new System.Drawing.Size(91, 20);
-      this.klThisWeek.TabIndex = 4;
-      this.klThisWeek.Values.Text = "Add a new customer";
-      this.klThisWeek.LinkClicked += new System.EventHandler(this.klThisWeek_LinkClicked);
+      this.klNewCustomer.Location = new System.Drawing.Point(17, 184);
+      this.klNewCustomer.Name = "klNewCustomer";
+      this.klNewCustomer.Size = new System.Drawing.Size(91, 20);
+      this.klNewCustomer.TabIndex = 4;
+      this.klNewCustomer.Values.Text = "Add a new customer";
+      this.klNewCustomer.LinkClicked += new System.EventHandler(this.klNewCustomer_LinkClicked);
       // 
-      // klThisMonth
+      // klNewProduct
       // 
-      this.klThisMonth.Location = new System.Drawing.Point(17, 158);
-      this.klThisMonth.Name = "klThisMonth";
-      this.klThisMonth.Size = new System.Drawing.Size(81, 20);
-      this.klThisMonth.TabIndex = 3;
-      this.klThisMonth.Values.Text = "This month";
-      this.klThisMonth.LinkClicked += new System.EventHandler(this.klThisMonth_LinkClicked);
+      this.klNewProduct.Location = new System.Drawing.Point(17, 158);
+      this.klNewProduct.Name = "klNewProduct";
+      this.klNewProduct.Size = new System.Drawing.Size(81, 20);
+      this.klNewProduct.TabIndex = 3;
+      this.klNewProduct.Values.Text = "This month";
+      this.klNewProduct.LinkClicked += new System.EventHandler(this.klNewProduct_LinkClicked);
       // 
-      // klThisYear
+      // klSales
       // 
-      this.klThisYear.Location = new System.Drawing.Point(17, 108);
-      this.klThisYear.Name = "klThisYear";
-      this.klThisYear.Size = new System.Drawing.Size(133, 20);
-      this.klThisYear.TabIndex = 2;
-      this.klThisYear.Values.Text = "Sales for this year";
-      this.klThisYear.LinkClicked += new System.EventHandler(this.klThisYear_LinkClicked);
+      this.klSales.Location = new System.Drawing.Point(17, 108);
+      this.klSales.Name = "klSales";
+      this.klSales.Size = new System.Drawing.Size(133, 20);
+      this.klSales.TabIndex = 2;
+      this.klSales.Values.Text = "Sales for this year";
+      this.klSales.LinkClicked += new System.EventHandler(this.klSales_LinkClicked);
       // 
-      // klAll
+      // klCustomers
       // 
-      this.klAll.Location = new System.Drawing.Point(17, 82);
-      this.klAll.Name = "klAll";
-      this.klAll.Size = new System.Drawing.Size(98, 20);
-      this.klAll.TabIndex = 1;
-      this.klAll.Values.Text = "View all sales";
-      this.klAll.LinkClicked += new System.EventHandler(this.klAll_LinkClicked);
+      this.klCustomers.Location = new System.Drawing.Point(17, 82);
+      this.klCustomers.Name = "klCustomers";
+      this.klCustomers.Size = new System.Drawing.Size(98, 20);
+      this.klCustomers.TabIndex = 1;
+      this.klCustomers.Values.Text = "View all sales";
+      this.klCustomers.LinkClicked += new System.EventHandler(this.klCustomers_LinkClicked);
       // 
-      // klCurrently
+      // klProducts
       // 
-      this.klCurrently.Location = new System.Drawing.Point(17, 56);
-      this.klCurrently.Name = "klCurrently";
-      this.klCurrently.Size = new System.Drawing.Size(88, 20);
-      this.klCurrently.TabIndex = 0;
-      this.klCurrently.Values.Text = "My sales page";
-      this.klCurrently.LinkClicked += new System.EventHandler(this.klCurrently_LinkClicked);
+      this.klProducts.Location = new System.Drawing.Point(17, 56);
+      this.klProducts.Name = "klProducts";
+      this.klProducts.Size = new System.Drawing.Size(88, 20);
+      this.klProducts.TabIndex = 0;
+      this.klProducts.Values.Text = "My sales page";
+      this.klProducts.LinkClicked += new System.EventHandler(this.klProducts_LinkClicked);
       // 
       // xtraTabPage2
       // 
@@ -796,7 +796,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
       this.xtraTabPage4.Controls.Add(this.klOrdersReload);
       this.xtraTabPage4.Controls.Add(this.klViewAll);
       this.xtraTabPage4.Controls.Add(this.klViewGroup);
-      this.xtraTabPage4.Controls.Add(this.klViewSales);
+      this.xtraTabPage4.Controls.Add(this.klSaleAdd);
       this.xtraTabPage4.Name = "xtraTabPage4";
       this.xtraTabPage4.Size = new System.Drawing.Size(884, 642);
       this.xtraTabPage4.Text = "Sales";
@@ -946,14 +946,14 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
       this.klViewGroup.Values.Text = "View by Group";
       this.klViewGroup.LinkClicked += new System.EventHandler(this.klViewGroup_LinkClicked);
       // 
-      // klViewSales
+      // klSaleAdd
       // 
-      this.klViewSales.Location = new System.Drawing.Point(11, 29);
-      this.klViewSales.Name = "klViewSales";
-      this.klViewSales.Size = new System.Drawing.Size(70, 20);
-      this.klViewSales.TabIndex = 0;
-      this.klViewSales.Values.Text = "View Sales";
-      this.klViewSales.LinkClicked += new System.EventHandler(this.klViewSales_LinkClicked);
+      this.klSaleAdd.Location = new System.Drawing.Point(11, 29);
+      this.klSaleAdd.Name = "klSaleAdd";
+      this.klSaleAdd.Size = new System.Drawing.Size(70, 20);
+      this.klSaleAdd.TabIndex = 0;
+      this.klSaleAdd.Values.Text = "View Sales";
+      this.klSaleAdd.LinkClicked += new System.EventHandler(this.klSaleAdd_LinkClicked);
       // 
       // xtraTabPage5
       // 
@@ -1348,7 +1348,7 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     /// <summary>
     /// Add a new sale
     /// </summary>
-    private void klViewSales_LinkClicked(object sender, EventArgs e) {
+    private void klSaleAdd_LinkClicked(object sender, EventArgs e) {
         OrderEditorForm form = new OrderEditorForm();
 
         if (form.ShowDialog(this) == DialogResult.OK) {
@@ -1431,47 +1431,47 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
         klSaleView_LinkClicked(null, null);
     }
 
-    private void klCurrently_LinkClicked(object sender, EventArgs e) {
+    private void klProducts_LinkClicked(object sender, EventArgs e) {
         xtraTabControl1.SelectedTabPage = xtraTabPage2;
     }
 
-    private void klAll_LinkClicked(object sender, EventArgs e) {
+    private void klCustomers_LinkClicked(object sender, EventArgs e) {
         xtraTabControl1.SelectedTabPage = xtraTabPage3;
     }
 
-    private void klThisYear_LinkClicked(object sender, EventArgs e) {
+    private void klSales_LinkClicked(object sender, EventArgs e) {
         xtraTabControl1.SelectedTabPage = xtraTabPage4;
     }
 
-    private void klThisMonth_LinkClicked(object sender, EventArgs e) {
+    private void klNewProduct_LinkClicked(object sender, EventArgs e) {
         klProductAdd_LinkClicked(null, null);
     }
 
-    private void klThisWeek_LinkClicked(object sender, EventArgs e) {
+    private void klNewCustomer_LinkClicked(object sender, EventArgs e) {
         klCustomerAdd_LinkClicked(null, null);
     }
 
-    private void klToday_LinkClicked(object sender, EventArgs e) {
-        klViewSales_LinkClicked(null, null);
+    private void klNewSale_LinkClicked(object sender, EventArgs e) {
+        klSaleAdd_LinkClicked(null, null);
     }
 
-    private void klLast365_LinkClicked(object sender, EventArgs e) {
+    private void klHelp_LinkClicked(object sender, EventArgs e) {
         Process.Start("hh.exe", "\"" + Application.StartupPath + "\\Help.chm\"");
     }
 
-    private void klLast7_LinkClicked(object sender, EventArgs e) {
+    private void klReports_LinkClicked(object sender, EventArgs e) {
         ReportsDialog form = new ReportsDialog();
         form.ShowDialog();
         form.Dispose();
     }
 
-    private void klLast30_LinkClicked(object sender, EventArgs e) {
+    private void klCompanyInfo_LinkClicked(object sender, EventArgs e) {
         CompanyInfoForm form = new CompanyInfoForm();
         form.ShowDialog();
         form.Dispose();
     }
 
-    private void klLastes90_LinkClicked(object sender, EventArgs e) {
+    private void klVendorSite_LinkClicked(object sender, EventArgs e) {
         Process.Start("http://www.vendorsite.example");
     }
 

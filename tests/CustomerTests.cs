@@ -21,7 +21,7 @@ public class CustomerTests : DatabaseTest
     public void CustomersAddedThroughTheEditorShowInTheGridWithEveryField()
     {
         this.Edit("klCustomerAdd_LinkClicked", "Lan", "0901", "2 Le Loi", "5550", "Vietnam", "lan@example.com", "Hue");
-        this.Edit("klThisWeek_LinkClicked", "Minh", "0902", "3 Tran Phu", "5551", "Laos", "minh@example.com", "Vientiane");
+        this.Edit("klNewCustomer_LinkClicked", "Minh", "0902", "3 Tran Phu", "5551", "Laos", "minh@example.com", "Vientiane");
 
         Assert.Equal(new[] { "Lan|0901|2 Le Loi|5550|Vietnam|lan@example.com|Hue", "Minh|0902|3 Tran Phu|5551|Laos|minh@example.com|Vientiane" }, Ui.Rows(this.Grid, Columns));
     }
@@ -30,7 +30,7 @@ public class CustomerTests : DatabaseTest
     public void EditingTheSelectedCustomerShowsItsValuesAndSavesTheChange()
     {
         int id = Db.Customer("Lan");
-        Ui.Click(this.main, "klAll_LinkClicked");
+        Ui.Click(this.main, "klCustomers_LinkClicked");
         Ui.Select(this.Grid, "CustomerID", id);
 
         string shown = this.Edit("klCustomerEdit_LinkClicked", "Lan Anh", "0999", "9 Hung Vuong", "1234", "Vietnam", "lan@example.com", "Da Nang");
@@ -79,7 +79,7 @@ public class CustomerTests : DatabaseTest
     {
         int id = Db.Customer("Lan");
         Db.Customer("Minh");
-        Ui.Click(this.main, "klAll_LinkClicked");
+        Ui.Click(this.main, "klCustomers_LinkClicked");
         Ui.Select(this.Grid, "CustomerID", id);
         var said = Ui.Answer(answer);
 

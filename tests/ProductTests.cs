@@ -29,7 +29,7 @@ public class ProductTests : DatabaseTest
     public void EditingTheSelectedProductChangesItsRow()
     {
         int id = Db.Product("Tools", "Hammer", 12.5);
-        Ui.Click(this.main, "klCurrently_LinkClicked");
+        Ui.Click(this.main, "klProducts_LinkClicked");
         Ui.Select(this.Grid, "ProductID", id);
         string shown = null;
         Ui.When<EntryEditorForm>(form =>
@@ -87,7 +87,7 @@ public class ProductTests : DatabaseTest
     {
         int id = Db.Product("Tools", "Hammer", 12);
         Db.Product("Paint", "Red paint", 4);
-        Ui.Click(this.main, "klCurrently_LinkClicked");
+        Ui.Click(this.main, "klProducts_LinkClicked");
         Ui.Select(this.Grid, "ProductID", id);
         var said = Ui.Answer(answer);
 

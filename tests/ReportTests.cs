@@ -26,7 +26,7 @@ public class ReportTests : DatabaseTest
     public void AConfirmedSaleOpensAReportOfTheCompanyTheCustomerTheSaleAndItsLines()
     {
         Assert.True(DatabaseConnection.XacNhanPhieu(this.sale));
-        Ui.Click(this.main, "klThisYear_LinkClicked");
+        Ui.Click(this.main, "klSales_LinkClicked");
         Ui.Select(Ui.Get<DataGridView>(this.main, "dataGridView4"), "SaleID", this.sale);
         string report = null;
         Ui.When<OrderEditorForm>(form =>

@@ -74,7 +74,7 @@ public class SalesTests : DatabaseTest
     [Fact]
     public void ViewSelectedOpensTheSaleInTheVoucherEditorWithItsLinesCustomerDiscountAndDate()
     {
-        Ui.Click(this.main, "klThisYear_LinkClicked");
+        Ui.Click(this.main, "klSales_LinkClicked");
         Ui.Select(this.SalesGrid, "SaleID", this.sales[2]);
         string shown = null;
         Ui.When<OrderEditorForm>(form => shown = string.Join(";", Ui.Rows(Ui.Get<DataGridView>(form, "MyData"), "VatTu", "ProductName", "Quantity", "UnitPrice", "Amount").Take(2))
@@ -87,9 +87,9 @@ public class SalesTests : DatabaseTest
     }
 
     [Theory]
-    [InlineData("klCurrently_LinkClicked", "Products")]
-    [InlineData("klAll_LinkClicked", "Customers")]
-    [InlineData("klThisYear_LinkClicked", "Sales")]
+    [InlineData("klProducts_LinkClicked", "Products")]
+    [InlineData("klCustomers_LinkClicked", "Customers")]
+    [InlineData("klSales_LinkClicked", "Sales")]
     public void ShortcutsSwitchTabs(string link, string tab)
     {
         Ui.Click(this.main, link);
@@ -98,11 +98,11 @@ public class SalesTests : DatabaseTest
     }
 
     [Theory]
-    [InlineData("klThisMonth_LinkClicked", typeof(EntryEditorForm))]
-    [InlineData("klThisWeek_LinkClicked", typeof(ProductEditForm))]
-    [InlineData("klToday_LinkClicked", typeof(OrderEditorForm))]
-    [InlineData("klLast30_LinkClicked", typeof(CompanyInfoForm))]
-    [InlineData("klLast7_LinkClicked", typeof(ReportsDialog))]
+    [InlineData("klNewProduct_LinkClicked", typeof(EntryEditorForm))]
+    [InlineData("klNewCustomer_LinkClicked", typeof(ProductEditForm))]
+    [InlineData("klNewSale_LinkClicked", typeof(OrderEditorForm))]
+    [InlineData("klCompanyInfo_LinkClicked", typeof(CompanyInfoForm))]
+    [InlineData("klReports_LinkClicked", typeof(ReportsDialog))]
     public void ShortcutsOpenTheirWindows(string link, Type window)
     {
         Type opened = null;

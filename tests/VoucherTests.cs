@@ -100,7 +100,7 @@ public class VoucherTests : DatabaseTest
             Ui.Click(form, "btnDong_Click");
         });
 
-        Ui.Click(main, "klViewSales_LinkClicked");
+        Ui.Click(main, "klSaleAdd_LinkClicked");
 
         Assert.Equal(new[] { "Hammer, Red paint|330|Lan" }, Ui.Rows(Ui.Get<DataGridView>(main, "dataGridView4"), "ProductTitle", "Price", "CustomerName"));
         Assert.Equal("Đang sửa|20|5", Db.Scalar("SELECT CONCAT([Status], '|', [Discount], '|', [Qty]) FROM [Sales]"));
