@@ -32,7 +32,7 @@ public class ReportTests : DatabaseTest
         Ui.When<OrderEditorForm>(form =>
         {
             Ui.When<ReportForm>(shown => report = Page(shown));
-            Ui.Click(form, "btnSave_Click");
+            Ui.Click(form, "btnXacNhanPhieu_Click");
         });
 
         Ui.Click(this.main, "klSaleView_LinkClicked");

@@ -128,12 +128,12 @@ public class VoucherTests : DatabaseTest
         bool reported = false;
         Ui.When<ReportForm>(report => reported = true);
 
-        Ui.Click(form, "btnSave_Click");
+        Ui.Click(form, "btnXacNhanPhieu_Click");
 
         Assert.Equal("Đã xác nhận", Db.Scalar("SELECT [Status] FROM [Sales]"));
         Assert.True(reported);
         Assert.True(Grid(form).ReadOnly);
-        Assert.False(Ui.Get<Control>(form, "btnSave").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnXoaPhieu").Enabled);
     }
 
     [Fact]
@@ -146,7 +146,7 @@ public class VoucherTests : DatabaseTest
             Type(form, 0, "Quantity", "3");
             Ui.Answer(DialogResult.Yes);
             Ui.When<ReportForm>(report => { });
-            Ui.Click(form, "btnSave_Click");
+            Ui.Click(form, "btnXacNhanPhieu_Click");
         });
 
         Ui.Click(main, "klSaleView_LinkClicked");
@@ -167,7 +167,7 @@ public class VoucherTests : DatabaseTest
         Assert.Equal("Đã hủy", Db.Scalar("SELECT [Status] FROM [Sales] WHERE [CustomerID] = " + this.customer + " AND [Total] = 200"));
         Assert.Equal("10", Db.Scalar("SELECT GROUP_CONCAT([SalePrice]) FROM [SalesView]").ToString());
         Assert.Equal("Red paint", Db.Scalar("SELECT GROUP_CONCAT([Title]) FROM [SalesProductView]"));
-        Assert.False(Ui.Get<Control>(form, "btnInPhieu").Enabled);
+        Assert.False(Ui.Get<Control>(form, "btnHuyPhieu").Enabled);
     }
 
     [Fact]

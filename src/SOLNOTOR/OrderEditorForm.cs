@@ -45,10 +45,10 @@ namespace SOLNOTOR
         private ComponentFactory.Krypton.Toolkit.KryptonTextBox txtPhanTramCK;
         private ComponentFactory.Krypton.Toolkit.KryptonTextBox txtTongCong;
         private ErrorProvider errorProvider1;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnSave;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnInPhieu;
-        private ComponentFactory.Krypton.Toolkit.KryptonButton btnDong;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btnXoaPhieu;
         private ComponentFactory.Krypton.Toolkit.KryptonButton btnHuyPhieu;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btnDong;
+        private ComponentFactory.Krypton.Toolkit.KryptonButton btnXacNhanPhieu;
         #endregion
 		private SOLNOTOR.AllCustomersDS _nhaCungCapDS;
         private BindingSource nhacungcapBindingSource;
@@ -270,7 +270,7 @@ namespace SOLNOTOR
                 MyData.ReadOnly = true;
                 txtChietKhau.ReadOnly = true;
                 txtPhanTramCK.ReadOnly = true;
-                btnSave.Enabled = false;
+                btnXoaPhieu.Enabled = false;
                 cboNhaCungCap.Enabled = false;
                 dtpNgayThanhToan.Enabled = false;
                 NgayNhapHang.Enabled = false;
@@ -280,8 +280,8 @@ namespace SOLNOTOR
                 MyData.ReadOnly = true;
                 txtChietKhau.ReadOnly = true;
                 txtPhanTramCK.ReadOnly = true;
-                btnInPhieu.Enabled = false;
-                btnSave.Enabled = false;
+                btnHuyPhieu.Enabled = false;
+                btnXoaPhieu.Enabled = false;
                 cboNhaCungCap.Enabled = false;
                 dtpNgayThanhToan.Enabled = false;
                 NgayNhapHang.Enabled = false;
@@ -364,7 +364,7 @@ namespace SOLNOTOR
 			return ketQua;
 		}
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnXacNhanPhieu_Click(object sender, EventArgs e)
         {
 			if (_nhapApm.ThaoTac() == "Đang sửa" && KryptonMessageBox.Show("Bạn có muốn cập nhật phiếu nhập này vào hệ thống không?", "Xác nhận", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
@@ -490,10 +490,10 @@ namespace SOLNOTOR
             this.txtPhanTramCK = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.txtTongCong = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.errorProvider1 = new ErrorProvider();
-            this.btnHuyPhieu = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btnXacNhanPhieu = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.btnDong = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.btnInPhieu = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-            this.btnSave = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btnHuyPhieu = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.btnXoaPhieu = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.nhacungcapTableAdapter = new CustomersTableAdapter();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonGroupBox1)).BeginInit();
             this.kryptonGroupBox1.Panel.SuspendLayout();
@@ -756,15 +756,15 @@ namespace SOLNOTOR
             // 
             this.errorProvider1.ContainerControl = this;
             // 
-            // btnHuyPhieu
+            // btnXacNhanPhieu
             // 
-            this.btnHuyPhieu.AutoSize = true;
-            this.btnHuyPhieu.Location = new Point(12, 539);
-            this.btnHuyPhieu.Name = "btnHuyPhieu";
-            this.btnHuyPhieu.Size = new Size(97, 25);
-            this.btnHuyPhieu.TabIndex = 17;
-            this.btnHuyPhieu.Values.Text = "Xác nhận phiếu";
-            this.btnHuyPhieu.Click += new EventHandler(this.btnSave_Click);
+            this.btnXacNhanPhieu.AutoSize = true;
+            this.btnXacNhanPhieu.Location = new Point(12, 539);
+            this.btnXacNhanPhieu.Name = "btnXacNhanPhieu";
+            this.btnXacNhanPhieu.Size = new Size(97, 25);
+            this.btnXacNhanPhieu.TabIndex = 17;
+            this.btnXacNhanPhieu.Values.Text = "Xác nhận phiếu";
+            this.btnXacNhanPhieu.Click += new EventHandler(this.btnXacNhanPhieu_Click);
             // 
             // btnDong
             // 
@@ -776,24 +776,24 @@ namespace SOLNOTOR
             this.btnDong.Values.Text = "Đóng";
             this.btnDong.Click += new EventHandler(this.btnDong_Click);
             // 
-            // btnInPhieu
+            // btnHuyPhieu
             // 
-            this.btnInPhieu.AutoSize = true;
-            this.btnInPhieu.Location = new Point(115, 539);
-            this.btnInPhieu.Name = "btnInPhieu";
-            this.btnInPhieu.Size = new Size(117, 25);
-            this.btnInPhieu.TabIndex = 18;
-            this.btnInPhieu.Values.Text = "Hủy phiếu";
-            this.btnInPhieu.Click += new EventHandler(this.btnHuy_Click);
+            this.btnHuyPhieu.AutoSize = true;
+            this.btnHuyPhieu.Location = new Point(115, 539);
+            this.btnHuyPhieu.Name = "btnHuyPhieu";
+            this.btnHuyPhieu.Size = new Size(117, 25);
+            this.btnHuyPhieu.TabIndex = 18;
+            this.btnHuyPhieu.Values.Text = "Hủy phiếu";
+            this.btnHuyPhieu.Click += new EventHandler(this.btnHuy_Click);
             // 
-            // btnSave
+            // btnXoaPhieu
             // 
-            this.btnSave.Location = new Point(238, 539);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(96, 25);
-            this.btnSave.TabIndex = 19;
-            this.btnSave.Values.Text = "Xóa phiếu";
-            this.btnSave.Click += new EventHandler(this.btnXoaPhieu_Click);
+            this.btnXoaPhieu.Location = new Point(238, 539);
+            this.btnXoaPhieu.Name = "btnXoaPhieu";
+            this.btnXoaPhieu.Size = new Size(96, 25);
+            this.btnXoaPhieu.TabIndex = 19;
+            this.btnXoaPhieu.Values.Text = "Xóa phiếu";
+            this.btnXoaPhieu.Click += new EventHandler(this.btnXoaPhieu_Click);
             // 
             // nhacungcapTableAdapter
             // 
@@ -806,10 +806,10 @@ namespace SOLNOTOR
             this.AutoSize = true;
             this.BackColor = Color.White;
             this.ClientSize = new Size(794, 576);
-            this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.btnInPhieu);
-            this.Controls.Add(this.btnDong);
+            this.Controls.Add(this.btnXoaPhieu);
             this.Controls.Add(this.btnHuyPhieu);
+            this.Controls.Add(this.btnDong);
+            this.Controls.Add(this.btnXacNhanPhieu);
             this.Controls.Add(this.txtTongCong);
             this.Controls.Add(this.txtPhanTramCK);
             this.Controls.Add(this.kryptonLabel6);
