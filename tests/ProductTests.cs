@@ -34,9 +34,9 @@ public class ProductTests : DatabaseTest
         string shown = null;
         Ui.When<EntryEditorForm>(form =>
         {
-            shown = string.Join("|", Ui.Get<TextBox>(form, "shippingAddressID").Text, Ui.Get<TextBox>(form, "addressLine1").Text, Ui.Get<TextBox>(form, "addressLine2").Text, Ui.Get<TextBox>(form, "town").Text);
-            Ui.Get<TextBox>(form, "addressLine2").Text = "Claw hammer";
-            Ui.Get<TextBox>(form, "town").Text = "15";
+            shown = string.Join("|", Ui.Get<TextBox>(form, "productId").Text, Ui.Get<TextBox>(form, "category").Text, Ui.Get<TextBox>(form, "title").Text, Ui.Get<TextBox>(form, "price").Text);
+            Ui.Get<TextBox>(form, "title").Text = "Claw hammer";
+            Ui.Get<TextBox>(form, "price").Text = "15";
             Ui.Click(form, "Okay_Click");
         });
 
@@ -47,15 +47,15 @@ public class ProductTests : DatabaseTest
     }
 
     [Theory]
-    [InlineData("", "Hammer", "12", "addressLine1")]
-    [InlineData("Tools", "", "12", "addressLine2")]
-    [InlineData("Tools", "Hammer", "twelve", "town")]
+    [InlineData("", "Hammer", "12", "category")]
+    [InlineData("Tools", "", "12", "title")]
+    [InlineData("Tools", "Hammer", "twelve", "price")]
     public void TheEditorRefusesAMissingOrWrongValue(string category, string title, string price, string refused)
     {
         var form = Ui.Open(new EntryEditorForm());
-        Ui.Get<TextBox>(form, "addressLine1").Text = category;
-        Ui.Get<TextBox>(form, "addressLine2").Text = title;
-        Ui.Get<TextBox>(form, "town").Text = price;
+        Ui.Get<TextBox>(form, "category").Text = category;
+        Ui.Get<TextBox>(form, "title").Text = title;
+        Ui.Get<TextBox>(form, "price").Text = price;
 
         Ui.Click(form, "Okay_Click");
 
@@ -101,9 +101,9 @@ public class ProductTests : DatabaseTest
     {
         Ui.When<EntryEditorForm>(form =>
         {
-            Ui.Get<TextBox>(form, "addressLine1").Text = category;
-            Ui.Get<TextBox>(form, "addressLine2").Text = title;
-            Ui.Get<TextBox>(form, "town").Text = price;
+            Ui.Get<TextBox>(form, "category").Text = category;
+            Ui.Get<TextBox>(form, "title").Text = title;
+            Ui.Get<TextBox>(form, "price").Text = price;
             Ui.Click(form, "Okay_Click");
         });
         Ui.Click(this.main, "klProductAdd_LinkClicked");

@@ -12,13 +12,13 @@ public sealed class EntryEditorForm : KryptonForm
     private IContainer components;
     private KryptonManager kryptonManager;
     private KryptonLabel kryptonLabel1;
-    private KryptonTextBox shippingAddressID;
+    private KryptonTextBox productId;
     private KryptonLabel kryptonLabel2;
-    private KryptonTextBox addressLine1;
+    private KryptonTextBox category;
     private KryptonLabel kryptonLabel3;
-    private KryptonTextBox addressLine2;
+    private KryptonTextBox title;
     private KryptonLabel kryptonLabel4;
-    private KryptonTextBox town;
+    private KryptonTextBox price;
     private KryptonButton okay;
     private KryptonButton cancel;
     private ErrorProvider errorProvider;
@@ -40,10 +40,10 @@ public sealed class EntryEditorForm : KryptonForm
     {
         this.InitializeComponent();
         this.isUpdate = true;
-        this.shippingAddressID.Text = record.Id.ToString();
-        this.addressLine1.Text = record.Category;
-        this.addressLine2.Text = record.Title;
-        this.town.Text = record.Price.ToString();
+        this.productId.Text = record.Id.ToString();
+        this.category.Text = record.Category;
+        this.title.Text = record.Title;
+        this.price.Text = record.Price.ToString();
     }
 
     /// <summary>
@@ -70,13 +70,13 @@ public sealed class EntryEditorForm : KryptonForm
         this.components = new System.ComponentModel.Container();
         this.kryptonManager = new KryptonManager(this.components);
         this.kryptonLabel1 = new KryptonLabel();
-        this.shippingAddressID = new KryptonTextBox();
+        this.productId = new KryptonTextBox();
         this.kryptonLabel2 = new KryptonLabel();
-        this.addressLine1 = new KryptonTextBox();
+        this.category = new KryptonTextBox();
         this.kryptonLabel3 = new KryptonLabel();
-        this.addressLine2 = new KryptonTextBox();
+        this.title = new KryptonTextBox();
         this.kryptonLabel4 = new KryptonLabel();
-        this.town = new KryptonTextBox();
+        this.price = new KryptonTextBox();
         this.okay = new KryptonButton();
         this.cancel = new KryptonButton();
         this.errorProvider = new ErrorProvider(this.components);
@@ -90,19 +90,19 @@ public sealed class EntryEditorForm : KryptonForm
         this.kryptonLabel1.TabIndex = 0;
         this.kryptonLabel1.Values.Text = ResourceStrings.GetString(1834644347);
 
-        // shippingAddressID
-        this.shippingAddressID.AlwaysActive = false;
-        this.shippingAddressID.Enabled = false;
-        this.shippingAddressID.Location = new System.Drawing.Point(144, 36);
-        this.shippingAddressID.Name = ResourceStrings.GetString(1834644330);
-        this.shippingAddressID.ReadOnly = true;
-        this.shippingAddressID.Size = new System.Drawing.Size(280, 20);
-        this.shippingAddressID.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
-        this.shippingAddressID.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
-        this.shippingAddressID.StateDisabled.Back.Color1 = System.Drawing.Color.White;
-        this.shippingAddressID.TabIndex = 1;
-        this.shippingAddressID.Text = ResourceStrings.GetString(1834644295);
-        this.shippingAddressID.TextAlign = HorizontalAlignment.Right;
+        // productId
+        this.productId.AlwaysActive = false;
+        this.productId.Enabled = false;
+        this.productId.Location = new System.Drawing.Point(144, 36);
+        this.productId.Name = ResourceStrings.GetString(1834644330);
+        this.productId.ReadOnly = true;
+        this.productId.Size = new System.Drawing.Size(280, 20);
+        this.productId.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
+        this.productId.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
+        this.productId.StateDisabled.Back.Color1 = System.Drawing.Color.White;
+        this.productId.TabIndex = 1;
+        this.productId.Text = ResourceStrings.GetString(1834644295);
+        this.productId.TextAlign = HorizontalAlignment.Right;
 
         // kryptonLabel2
         this.kryptonLabel2.Location = new System.Drawing.Point(42, 62);
@@ -112,15 +112,15 @@ public sealed class EntryEditorForm : KryptonForm
         this.kryptonLabel2.Values.ExtraText = ResourceStrings.GetString(1834644299);
         this.kryptonLabel2.Values.Text = ResourceStrings.GetString(1834644275);
 
-        // addressLine1
-        this.addressLine1.AlwaysActive = false;
-        this.addressLine1.Location = new System.Drawing.Point(144, 62);
-        this.addressLine1.MaxLength = 20;
-        this.addressLine1.Name = ResourceStrings.GetString(1834644268);
-        this.addressLine1.Size = new System.Drawing.Size(280, 20);
-        this.addressLine1.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
-        this.addressLine1.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
-        this.addressLine1.TabIndex = 3;
+        // category
+        this.category.AlwaysActive = false;
+        this.category.Location = new System.Drawing.Point(144, 62);
+        this.category.MaxLength = 20;
+        this.category.Name = ResourceStrings.GetString(1834644268);
+        this.category.Size = new System.Drawing.Size(280, 20);
+        this.category.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
+        this.category.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
+        this.category.TabIndex = 3;
 
         // kryptonLabel3
         this.kryptonLabel3.Location = new System.Drawing.Point(38, 88);
@@ -130,15 +130,15 @@ public sealed class EntryEditorForm : KryptonForm
         this.kryptonLabel3.Values.ExtraText = ResourceStrings.GetString(1834644299);
         this.kryptonLabel3.Values.Text = ResourceStrings.GetString(1834644251);
 
-        // addressLine2
-        this.addressLine2.AlwaysActive = false;
-        this.addressLine2.Location = new System.Drawing.Point(144, 88);
-        this.addressLine2.MaxLength = 255;
-        this.addressLine2.Name = ResourceStrings.GetString(1834644212);
-        this.addressLine2.Size = new System.Drawing.Size(280, 20);
-        this.addressLine2.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
-        this.addressLine2.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
-        this.addressLine2.TabIndex = 5;
+        // title
+        this.title.AlwaysActive = false;
+        this.title.Location = new System.Drawing.Point(144, 88);
+        this.title.MaxLength = 255;
+        this.title.Name = ResourceStrings.GetString(1834644212);
+        this.title.Size = new System.Drawing.Size(280, 20);
+        this.title.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
+        this.title.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
+        this.title.TabIndex = 5;
 
         // kryptonLabel4
         this.kryptonLabel4.Location = new System.Drawing.Point(64, 114);
@@ -148,15 +148,15 @@ public sealed class EntryEditorForm : KryptonForm
         this.kryptonLabel4.Values.ExtraText = ResourceStrings.GetString(1834644299);
         this.kryptonLabel4.Values.Text = ResourceStrings.GetString(1834644195);
 
-        // town
-        this.town.AlwaysActive = false;
-        this.town.Location = new System.Drawing.Point(144, 114);
-        this.town.MaxLength = 30;
-        this.town.Name = ResourceStrings.GetString(1834644178);
-        this.town.Size = new System.Drawing.Size(280, 20);
-        this.town.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
-        this.town.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
-        this.town.TabIndex = 7;
+        // price
+        this.price.AlwaysActive = false;
+        this.price.Location = new System.Drawing.Point(144, 114);
+        this.price.MaxLength = 30;
+        this.price.Name = ResourceStrings.GetString(1834644178);
+        this.price.Size = new System.Drawing.Size(280, 20);
+        this.price.StateActive.Border.Color1 = System.Drawing.Color.FromArgb(241, 209, 77);
+        this.price.StateActive.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
+        this.price.TabIndex = 7;
 
         // okay
         this.okay.Location = new System.Drawing.Point(238, 157);
@@ -185,13 +185,13 @@ public sealed class EntryEditorForm : KryptonForm
         this.ClientSize = new System.Drawing.Size(462, 204);
         this.Controls.Add(this.cancel);
         this.Controls.Add(this.okay);
-        this.Controls.Add(this.town);
+        this.Controls.Add(this.price);
         this.Controls.Add(this.kryptonLabel4);
-        this.Controls.Add(this.addressLine2);
+        this.Controls.Add(this.title);
         this.Controls.Add(this.kryptonLabel3);
-        this.Controls.Add(this.addressLine1);
+        this.Controls.Add(this.category);
         this.Controls.Add(this.kryptonLabel2);
-        this.Controls.Add(this.shippingAddressID);
+        this.Controls.Add(this.productId);
         this.Controls.Add(this.kryptonLabel1);
         this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
         this.Name = ResourceStrings.GetString(1834644175);
@@ -224,49 +224,49 @@ public sealed class EntryEditorForm : KryptonForm
     {
         ProductRecord record = new ProductRecord();
 
-        if (string.IsNullOrEmpty(this.addressLine1.Text.Trim()))
+        if (string.IsNullOrEmpty(this.category.Text.Trim()))
         {
-            this.errorProvider.SetError(this.addressLine1, "Address line 1 cannot be empty.");
+            this.errorProvider.SetError(this.category, "Address line 1 cannot be empty.");
             return;
         }
         else 
         {
-            this.errorProvider.SetError(this.addressLine1, string.Empty);
-            record.Category = this.addressLine1.Text.Trim();
+            this.errorProvider.SetError(this.category, string.Empty);
+            record.Category = this.category.Text.Trim();
         }
 
-        if (string.IsNullOrEmpty(this.addressLine2.Text.Trim()))
+        if (string.IsNullOrEmpty(this.title.Text.Trim()))
         {
-            this.errorProvider.SetError(this.addressLine2, "Address line 2 cannot be empty.");
+            this.errorProvider.SetError(this.title, "Address line 2 cannot be empty.");
             return;
         }
         else
         {
-            this.errorProvider.SetError(this.addressLine2, string.Empty);
-            record.Title = this.addressLine2.Text.Trim();
+            this.errorProvider.SetError(this.title, string.Empty);
+            record.Title = this.title.Text.Trim();
         }
 
         double value = 0.0;
-        if (string.IsNullOrEmpty(this.town.Text.Trim()))
+        if (string.IsNullOrEmpty(this.price.Text.Trim()))
         {
-            this.errorProvider.SetError(this.town, "Town/State cannot be empty.");
+            this.errorProvider.SetError(this.price, "Town/State cannot be empty.");
             return;
         }
-        else if (!double.TryParse(this.town.Text.Trim(), out value))
+        else if (!double.TryParse(this.price.Text.Trim(), out value))
         {
-            this.errorProvider.SetError(this.town, ResourceStrings.GetString(1834644018));
+            this.errorProvider.SetError(this.price, ResourceStrings.GetString(1834644018));
             return;
         }
         else
         {
-            this.errorProvider.SetError(this.town, string.Empty);
+            this.errorProvider.SetError(this.price, string.Empty);
             record.Price = value;
         }
 
         bool success = false;
         if (this.isUpdate)
         {
-            record.Id = int.Parse(this.shippingAddressID.Text.Trim());
+            record.Id = int.Parse(this.productId.Text.Trim());
             success = DatabaseConnection.UpdateProduct(record);
         }
         else
