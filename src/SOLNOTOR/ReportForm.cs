@@ -163,8 +163,8 @@ public sealed class ReportForm : KryptonForm
         this.ShowInTaskbar = false;
         this.StartPosition = FormStartPosition.CenterParent;
         this.Text = ResourceStrings.GetString(1834643654);
-        this.FormClosing += new FormClosingEventHandler(this.CashierReport_FormClosing);
-        this.Load += new EventHandler(this.CusomerHistoryReport_Load);
+        this.FormClosing += new FormClosingEventHandler(this.ReportForm_FormClosing);
+        this.Load += new EventHandler(this.ReportForm_Load);
         ((ISupportInitialize)this.orderDetailsBindingSource).EndInit();
         ((ISupportInitialize)this.orderDetailsDS).EndInit();
         ((ISupportInitialize)this.customersBindingSource).EndInit();
@@ -181,7 +181,7 @@ public sealed class ReportForm : KryptonForm
     /// </summary>
     /// <param name="sender">Form closing event.</param>
     /// <param name="e">Closing event argument.</param>
-    private void CashierReport_FormClosing(object sender, FormClosingEventArgs e)
+    private void ReportForm_FormClosing(object sender, FormClosingEventArgs e)
     {
         try
         {
@@ -197,7 +197,7 @@ public sealed class ReportForm : KryptonForm
     /// </summary>
     /// <param name="sender">Report window.</param>
     /// <param name="e">Load event argument.</param>
-    private void CusomerHistoryReport_Load(object sender, EventArgs e)
+    private void ReportForm_Load(object sender, EventArgs e)
     {
         this.companyInfoTableAdapter.FillData(this.companyInfoDS.GetCompanyInfoTable());
 
