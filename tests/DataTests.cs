@@ -22,7 +22,7 @@ public class DataTests : DatabaseTest
         Assert.False(DatabaseConnection.DeleteCustomer(new CustomerRecord(-1)));
         Assert.False(DatabaseConnection.ThemPhieu(new SalesSummary(), ref id));
         Assert.Equal(0, id);
-        Assert.False(DatabaseConnection.CapNhatNhatKy(new SalesSummary(-1)));
+        Assert.False(DatabaseConnection.CapNhatPhieu(new SalesSummary(-1)));
         Assert.False(DatabaseConnection.XacNhanPhieu(-1));
         Assert.False(DatabaseConnection.HuyPhieu(-1));
         Assert.False(DatabaseConnection.XoaPhieu(-1));
@@ -48,7 +48,7 @@ public class DataTests : DatabaseTest
         sale.ThemMotSL(0, 5);
         sale.ThemMotSL(2, 9);
         sale.GanPhanTramCK(10);
-        Assert.True(DatabaseConnection.CapNhatNhatKy(sale));
+        Assert.True(DatabaseConnection.CapNhatPhieu(sale));
 
         Assert.Equal("Red paint|5|10|50", Db.Scalar("SELECT GROUP_CONCAT(CONCAT([TenVatTu], '|', [SoLuong], '|', [ThanhTien], '|', [TongTien])) FROM [CHITIETAPM] WHERE [SoApm] = " + id));
         Assert.Equal("45|14", Db.Scalar("SELECT CONCAT([Total], '|', [Qty]) FROM [Sales] WHERE [SaleID] = " + id));

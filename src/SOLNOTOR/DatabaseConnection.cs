@@ -118,7 +118,7 @@ public static class DatabaseConnection
     /// </summary>
     /// <param name="sale">The voucher.</param>
     /// <returns>Whether the sale was found and saved.</returns>
-    public static bool CapNhatNhatKy(SalesSummary sale)
+    public static bool CapNhatPhieu(SalesSummary sale)
     {
         return LuuPhieu(sale, "UPDATE [dbo].[Sales] SET [CustomerID] = @CustomerID, [SaleDate] = @SaleDate, [DeliveryDate] = @DeliveryDate, [Discount] = @Discount, [DiscountPercent] = @DiscountPercent, [Qty] = @Qty, [Total] = @Total WHERE [SaleID] = @SaleID") != 0;
     }
@@ -227,7 +227,7 @@ public static class DatabaseConnection
                         command.Parameters.AddWithValue("@SoLuong", dong.LaySoLuong());
                         command.Parameters.AddWithValue("@DonGia", dong.Price);
                         command.Parameters.AddWithValue("@ThanhTien", dong.LayThanhTien());
-                        command.Parameters.AddWithValue("@TongTien", dong.ShowRaLaMa());
+                        command.Parameters.AddWithValue("@TongTien", dong.LayTongTien());
                         command.ExecuteNonQuery();
                     }
 

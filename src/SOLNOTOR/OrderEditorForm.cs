@@ -89,7 +89,7 @@ namespace SOLNOTOR
 					apmCT.ThemTenVatTu(dr["TenVatTu"].ToString());
                     apmCT.ChenTenDVT(dr["DonViTinh"].ToString());
                     apmCT.ChenThanhTien(int.Parse(dr["ThanhTien"].ToString()));
-                    apmCT.ThemXuatXu(double.Parse(dr["DonGia"].ToString()));
+                    apmCT.ThemDonGia(double.Parse(dr["DonGia"].ToString()));
                     apmCT.ChenSoLuong(int.Parse(dr["SoLuong"].ToString()));
                     _nhapApm.ThemMoiDong(apmCT);
 
@@ -250,7 +250,7 @@ namespace SOLNOTOR
             ProductRecord orderDetalCL = lstOrderDetails[intRowIndex];
             MyData.Rows[intRowIndex].Cells["ProductName"].Value = orderDetalCL.TenVH(); //Product Name
 			MyData.Rows[intRowIndex].Cells["xuatxu"].Value = orderDetalCL.LayTenDVT();
-            MyData.Rows[intRowIndex].Cells["Amount"].Value = orderDetalCL.ShowRaLaMa();
+            MyData.Rows[intRowIndex].Cells["Amount"].Value = orderDetalCL.LayTongTien();
         }
 
         private void UpdateSub_TotalText()
@@ -359,7 +359,7 @@ namespace SOLNOTOR
 			}
 			else
 			{
-				ketQua = DatabaseConnection.CapNhatNhatKy(_nhapApm);
+				ketQua = DatabaseConnection.CapNhatPhieu(_nhapApm);
 			}
 			return ketQua;
 		}

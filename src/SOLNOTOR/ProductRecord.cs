@@ -75,7 +75,7 @@ public sealed class ProductRecord
     /// Sets the product's price on the line.
     /// </summary>
     /// <param name="donGia">The price.</param>
-    public void ThemXuatXu(double donGia)
+    public void ThemDonGia(double donGia)
     {
         this.Price = donGia;
     }
@@ -138,7 +138,7 @@ public sealed class ProductRecord
     /// Gets the total of the line: its quantity times its amount.
     /// </summary>
     /// <returns>The line's total.</returns>
-    public long ShowRaLaMa()
+    public long LayTongTien()
     {
         return (long)this.soLuong * this.thanhTien;
     }

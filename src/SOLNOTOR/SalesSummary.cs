@@ -203,7 +203,7 @@ public sealed class SalesSummary
         dong.ChenMaVatTu(maVH);
         dong.ThemTenVatTu(tenVH);
         dong.ChenSoLuong(soLuong);
-        dong.ThemXuatXu(giaNhap);
+        dong.ThemDonGia(giaNhap);
         dong.ChenThanhTien(thanhTien);
     }
 
@@ -234,7 +234,7 @@ public sealed class SalesSummary
     /// <returns>The total.</returns>
     public double TinhThanhTien()
     {
-        long tong = this.danhSach.Sum(dong => dong.ShowRaLaMa());
+        long tong = this.danhSach.Sum(dong => dong.LayTongTien());
         return (tong * (1 - (this.phanTramCK / 100))) - this.chietKhau;
     }
 
