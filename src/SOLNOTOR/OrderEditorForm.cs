@@ -31,7 +31,7 @@ namespace SOLNOTOR
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn VatTu;
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn Quantity;
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn UnitPrice;
+        private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn DonViTinh;
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
         private ComponentFactory.Krypton.Toolkit.KryptonDataGridViewButtonColumn XoaVatTu;
@@ -247,10 +247,10 @@ namespace SOLNOTOR
             //Code cell is already filled. Now update other cells
             List<ProductRecord> lstOrderDetails = _nhapApm.LayDanhSachApmCT();
 
-            ProductRecord orderDetalCL = lstOrderDetails[intRowIndex];
-            MyData.Rows[intRowIndex].Cells["ProductName"].Value = orderDetalCL.TenVH(); //Product Name
-			MyData.Rows[intRowIndex].Cells["xuatxu"].Value = orderDetalCL.LayTenDVT();
-            MyData.Rows[intRowIndex].Cells["Amount"].Value = orderDetalCL.LayTongTien();
+            ProductRecord orderDetail = lstOrderDetails[intRowIndex];
+            MyData.Rows[intRowIndex].Cells["ProductName"].Value = orderDetail.TenVH(); //Product Name
+			MyData.Rows[intRowIndex].Cells["DonViTinh"].Value = orderDetail.LayTenDVT();
+            MyData.Rows[intRowIndex].Cells["Amount"].Value = orderDetail.LayTongTien();
         }
 
         private void UpdateSub_TotalText()
@@ -468,7 +468,7 @@ namespace SOLNOTOR
             this.VatTu = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn1 = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.Quantity = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
-            this.UnitPrice = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
+            this.DonViTinh = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn2 = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewTextBoxColumn();
             this.XoaVatTu = new ComponentFactory.Krypton.Toolkit.KryptonDataGridViewButtonColumn();
@@ -523,7 +523,7 @@ namespace SOLNOTOR
             this.VatTu,
             this.dataGridViewTextBoxColumn1,
             this.Quantity,
-            this.UnitPrice,
+            this.DonViTinh,
             this.dataGridViewTextBoxColumn2,
             this.dataGridViewTextBoxColumn3,
             this.XoaVatTu});
@@ -564,13 +564,13 @@ namespace SOLNOTOR
             this.Quantity.Resizable = DataGridViewTriState.True;
             this.Quantity.Width = 75;
             // 
-            // UnitPrice
+            // DonViTinh
             // 
-            this.UnitPrice.HeaderText = "Đơn vị tính";
-            this.UnitPrice.MinimumWidth = 80;
-            this.UnitPrice.Name = "xuatxu";
-            this.UnitPrice.ReadOnly = true;
-            this.UnitPrice.Width = 80;
+            this.DonViTinh.HeaderText = "Đơn vị tính";
+            this.DonViTinh.MinimumWidth = 80;
+            this.DonViTinh.Name = "DonViTinh";
+            this.DonViTinh.ReadOnly = true;
+            this.DonViTinh.Width = 80;
             // 
             // dataGridViewTextBoxColumn2
             // 
