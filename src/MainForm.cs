@@ -1477,11 +1477,9 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
 
     private void kryptonButton1_Click(object sender, EventArgs e) {
         DateTime startDate, endDate;
-        DateTime tmp1 = kryptonDateTimePicker1.Value;
-        startDate = DateTime.Parse(tmp1.ToShortDateString() + " 00:00:00");
+        startDate = DateTime.Parse(kryptonDateTimePicker1.Value.ToShortDateString() + " 00:00:00");
 
-        DateTime tmp2 = kryptonDateTimePicker2.Value;
-        endDate = DateTime.Parse(tmp2.ToShortDateString() + " 00:00:00");
+        endDate = DateTime.Parse(kryptonDateTimePicker2.Value.ToShortDateString() + " 00:00:00");
 
         if (startDate > endDate) {
             KryptonMessageBox.Show("From date must be EQUAL or grater than Until date!", "Wrong Date Values!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1498,11 +1496,9 @@ public sealed class MainForm  : ComponentFactory.Krypton.Toolkit.KryptonForm {
     private void kryptonButton2_Click(object sender, EventArgs e) {
         if (dataGridView5.RowCount > 0) {
             DateTime startDate, endDate;
-            DateTime tmp = kryptonDateTimePicker1.Value;
-            startDate = DateTime.Parse(tmp.ToShortDateString() + " 00:00:00");
+            startDate = DateTime.Parse(kryptonDateTimePicker1.Value.ToShortDateString() + " 00:00:00");
 
-            tmp = kryptonDateTimePicker2.Value;
-            endDate = DateTime.Parse(tmp.ToShortDateString() + " 00:00:00");
+            endDate = DateTime.Parse(kryptonDateTimePicker2.Value.ToShortDateString() + " 00:00:00");
 
             SalesReportForm form = new SalesReportForm(startDate, endDate);
             form.ShowDialog(this);
