@@ -90,7 +90,7 @@ public sealed partial class CompanyInfoAdapterManager : Component
     /// Gets the number of table adapters in the manager.
     /// </summary>
     /// <returns>Number of table adapters.</returns>
-    public int GetUpdateCount()
+    public int CountTableAdapters()
     {
         int count = 0;
         return count;
@@ -270,7 +270,7 @@ public sealed partial class CompanyInfoAdapterManager : Component
     /// </summary>
     [DebuggerNonUserCode()]
     [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
-    private System.Data.DataRow[] GetRealUpdatedRows(System.Data.DataRow[] rows, System.Collections.Generic.List<System.Data.DataRow> rowsToDelete)
+    private System.Data.DataRow[] GetRealUpdatedRows(System.Data.DataRow[] rows, System.Collections.Generic.List<System.Data.DataRow> allAddedRows)
     {
         if (((rows == null)
                     || (1 > rows.Length)))
@@ -278,8 +278,8 @@ public sealed partial class CompanyInfoAdapterManager : Component
             return rows;
         }
 
-        if (((rowsToDelete == null)
-                    || (1 > rowsToDelete.Count)))
+        if (((allAddedRows == null)
+                    || (1 > allAddedRows.Count)))
         {
             return rows;
         }
@@ -289,7 +289,7 @@ public sealed partial class CompanyInfoAdapterManager : Component
         for (; (i < rows.Length); i = (i + 1))
         {
             System.Data.DataRow row = rows[i];
-            if ((rowsToDelete.Contains(row) != true))
+            if ((allAddedRows.Contains(row) != true))
             {
                 filteredRows.Add(row);
             }
