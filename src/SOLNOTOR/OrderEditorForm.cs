@@ -332,7 +332,7 @@ namespace SOLNOTOR
             }
         }
 
-		private void txtTong_Leave(object sender, EventArgs e)
+		private void txtPhanTramCK_Leave(object sender, EventArgs e)
 		{
 			if (String.IsNullOrEmpty(txtPhanTramCK.Text.Trim()))
 			{
@@ -740,7 +740,7 @@ namespace SOLNOTOR
             this.txtPhanTramCK.Text = "0";
             this.txtPhanTramCK.TextAlign = HorizontalAlignment.Right;
             this.txtPhanTramCK.TextChanged += new EventHandler(this.UpdateTotal_Changed);
-            this.txtPhanTramCK.Leave += new EventHandler(this.txtTong_Leave);
+            this.txtPhanTramCK.Leave += new EventHandler(this.txtPhanTramCK_Leave);
             // 
             // txtTongCong
             // 
