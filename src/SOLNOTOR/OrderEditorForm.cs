@@ -155,7 +155,7 @@ namespace SOLNOTOR
                                         soLuong = int.Parse(MyData.Rows[e.RowIndex].Cells["Quantity"].Value.ToString());
                                         MyData.Rows[e.RowIndex].Cells["Quantity"].ErrorText = null;
                                     }
-                                    catch (Exception excp)
+                                    catch (Exception)
                                     {
                                         MyData.Rows[e.RowIndex].Cells["Quantity"].ErrorText = "Số lượng phải là số nguyên";
                                         MyData.Rows[e.RowIndex].Cells["Quantity"].Value = "0"; //Set default to 0
@@ -172,7 +172,7 @@ namespace SOLNOTOR
                                         //Clear error message if any
                                         MyData.Rows[e.RowIndex].Cells["UnitPrice"].ErrorText = null;
                                     }
-                                    catch (Exception excp)
+                                    catch (Exception)
                                     {
                                         MyData.Rows[e.RowIndex].Cells["UnitPrice"].ErrorText = "Thành tiền phải là số ";
                                         MyData.Rows[e.RowIndex].Cells["UnitPrice"].Value = "0";
@@ -203,7 +203,7 @@ namespace SOLNOTOR
                             //Clear error message if any
                             MyData.Rows[e.RowIndex].Cells["Quantity"].ErrorText = null;
                         }
-                        catch (Exception excp)
+                        catch (Exception)
                         {
                             MyData.Rows[e.RowIndex].Cells["Quantity"].ErrorText = "Số lượng phải là số nguyên";
                             MyData.Rows[e.RowIndex].Cells["Quantity"].Value = "0"; //Set default to 0
@@ -224,7 +224,7 @@ namespace SOLNOTOR
                             //Clear error message if any
                             MyData.Rows[e.RowIndex].Cells["UnitPrice"].ErrorText = null;
                         }
-                        catch (Exception excp)
+                        catch (Exception)
                         {
                             MyData.Rows[e.RowIndex].Cells["UnitPrice"].ErrorText = "Thành tiền phải là số ";
                             MyData.Rows[e.RowIndex].Cells["UnitPrice"].Value = "0";
@@ -236,7 +236,7 @@ namespace SOLNOTOR
                 UpdateOrderDetailsGrid(e.RowIndex); //Update other unbound cells
                 UpdateSub_TotalText(); //Update total amount text
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 MyData.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Có lỗi xảy ra, xin vui lòng kiểm tra lại";
             }
@@ -297,7 +297,7 @@ namespace SOLNOTOR
                     errorProvider1.SetError(txtChietKhau, string.Empty);
                     UpdateSub_TotalText();
                 }
-                catch (Exception excp)
+                catch (Exception)
                 {
                     //error message
                     errorProvider1.SetError(txtChietKhau, "Số tiền phải là số nguyên");
@@ -324,7 +324,7 @@ namespace SOLNOTOR
                     errorProvider1.SetError(txtPhanTramCK, string.Empty);
                     UpdateSub_TotalText();
                 }
-                catch (Exception excp)
+                catch (Exception)
                 {
                     //error message
                     errorProvider1.SetError(txtPhanTramCK, "Phần trăm phải là số");
